@@ -1,0 +1,32 @@
+using System;
+
+//Script wrzucony na typowy fancy style'owy samochód - Mustang
+
+[Serializable]
+public class Auto : UnityEngine.MonoBehaviour
+{
+	public float smooth = 0.3F;
+	public UnityEngine.Transform target;
+	
+	private float yVelocity = 0.0F;
+	
+	public void Update () {
+		
+		// Calculate angle to camera target
+        float yawTarget = UnityEngine.Mathf.SmoothDampAngle(transform.eulerAngles.y, target.eulerAngles.y, ref yVelocity, smooth);
+        
+        float yawTarget2 = yawTarget;
+        UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
+		
+		eulerAngles.y = yawTarget2;
+		
+		transform.eulerAngles = eulerAngles;
+
+	
+	}
+	
+	public void Main ()
+	{
+	}
+
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MENU_Opcje : MonoBehaviour{
+		public Transform dzwiek;
+		public Transform MENU;
+		public Transform TWORCY;
+		public Transform PROFILE;
+		public Transform OPCJE;
+    
+    /// <summary>
+    /// Acts only from the main menu and switches to the options panel, hiding the main, profile and
+    /// credits panels.
+    /// </summary>
+    public void OnMouseDown(){
+    		bool a = true;
+    		
+    		if(MENU.renderer.enabled == a){
+							dzwiek.audio.Play();  	
+					
+    							MENU.renderer.enabled = false;
+		    					PROFILE.renderer.enabled = false;
+		    					TWORCY.renderer.enabled = false;
+		    					OPCJE.renderer.enabled = true;
+		    		 
+		    }
+   }
+
+}

@@ -1,0 +1,13 @@
+using UnityEngine; using System; using System.Collections; using System.Collections.Generic; using Boo.Lang.Runtime; using UnityScript.Lang;
+[System.Serializable]
+public class PatrzNa : MonoBehaviour
+{
+    public Transform cel;
+    /// <summary>
+    /// Re-aims every frame with world up, so it keeps facing cel while either object moves.
+    /// </summary>
+    public virtual void  Update()
+    {
+        transform.LookAt(cel, Vector3.up);
+    }
+}

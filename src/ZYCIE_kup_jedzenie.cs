@@ -1,0 +1,73 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Refills one farm's feed level to 10 when its button is clicked and money allows.
+/// </summary>
+[Serializable]
+public class ZYCIE_kup_jedzenie : MonoBehaviour
+{
+	public int numer_farmy;
+
+	public bool kup;
+
+	public bool przelacznik;
+
+	public Transform wskaznik;
+
+	public float offset_y;
+
+	public KASA_licznik KASA;
+
+	public int cena_jedzenia;
+
+	public ZYCIE_kup_jedzenie()
+	{
+		cena_jedzenia = 10;
+	}
+
+	public virtual void Awake()
+	{
+		KASA = (KASA_licznik)GameObject.FindWithTag("KASA").GetComponent("KASA_licznik");
+	}
+
+	public virtual void OnMouseDown()
+	{
+		kup = true;
+	}
+
+	public virtual void OnMouseUp()
+	{
+		przelacznik = false;
+		kup = false;
+	}
+
+	public virtual void Update()
+	{
+		// przelacznik lets one press buy once; it is cleared only on mouse up, so holding the
+		// button does not buy repeatedly.
+		if (kup && !przelacznik)
+		{
+			przelacznik = true;
+			float[] values = ZYCIE_poziomy.values;
+			// The money check is against 10, not cena_jedzenia, so a changed price is not what is
+			// tested.
+			if (values[RuntimeServices.NormalizeArrayIndex(values, numer_farmy)] < 10 && !(KASA_licznik.stan_kasy < 10))
+			{
+				KASA.odejmin_kase(cena_jedzenia);
+				float[] values2 = ZYCIE_poziomy.values;
+				values2[RuntimeServices.NormalizeArrayIndex(values2, numer_farmy)] = 10;
+				// Level is set to 10 just above, so this offset is always (10 - 10) / 20 = 0, the
+				// full indicator.
+				this.offset_y = (10f - ZYCIE_poziomy.values[RuntimeServices.NormalizeArrayIndex(ZYCIE_poziomy.values, numer_farmy)]) / 20f;
+				wskaznik.renderer.material.SetTextureOffset("_MainTex", new Vector2(0f, offset_y));
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.IO;
+
+[System.Serializable]
+public class ustaw_interlinie : MonoBehaviour {
+ 
+    public string line;
+	public string file;
+ 
+    public ustaw_interlinie(){
+
+ 	file = "plik";	
+}
+	public void Update (){
+ 
+    // GetKey holds true for every frame Return is down, so the file is reread each frame.
+    if (Input.GetKey ("return")){
+		
+       if (System.IO.File.Exists(file))
+       {
+           StreamReader reader = System.IO.File.OpenText(file);
+ 		
+		// Each line must parse as a float or float.Parse throws, and the last line sets the
+		// spacing.
+		while ((line = reader.ReadLine()) != null) { 
+		float interlinia_y = float.Parse(line); 
+    	guiText.lineSpacing = interlinia_y;
+			}
+		reader.Close();
+       }
+       else
+       {
+           this.guiText.text = "brak y";
+       }
+    }
+	}
+	
+	
+	
+	
+	public void Main() {
+		
+	} }
