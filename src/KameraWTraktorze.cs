@@ -23,9 +23,9 @@ public class KameraWTraktorze : MonoBehaviour
 	{
 		this.kamera_traktor.camera.enabled = true;
 		bool enable = true;
-		// The audio listener is reached by late-bound property access on the tagged object. The
-		// change is then written back through PropagateValueTypeChanges.
-		object listener = RuntimeServices.GetProperty(kamera_traktor_obiekt, "AudioListener");
+		// The audio listener is the AudioListener component of the tagged object. The change is
+		// then written back through PropagateValueTypeChanges.
+		object listener = ((GameObject)kamera_traktor_obiekt).GetComponent(typeof(AudioListener));
 		RuntimeServices.SetProperty(listener, "enabled", enable);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(kamera_traktor_obiekt, "AudioListener", listener)});
 	}

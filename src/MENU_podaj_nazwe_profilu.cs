@@ -28,7 +28,7 @@ public Transform NAZWA_GRACZA;
 /// Slot number 1 to 6 set elsewhere; any other value matches no case in zapisz, so nothing is
 /// written to PlayerPrefs.
 /// </summary>
-public static object numer_profilu;
+public static int numer_profilu;
 
 public Transform tekst_zegar;
 public Zegar CZAS;
