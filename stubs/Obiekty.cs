@@ -121,7 +121,7 @@ namespace UnityEngine
         Vector3 lokalnaPozycja;
         Quaternion lokalnyObrot = Quaternion.identity;
         Transform rodzic;
-        internal Vector3 localScale = new Vector3(1, 1, 1);
+        public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
 
         public Vector3 localPosition { get { return lokalnaPozycja; } set { lokalnaPozycja = value; } }
 
