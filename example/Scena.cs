@@ -142,6 +142,7 @@ public static class Scena
         D<MENU_SCHOWAJ_CALE>("Menu_cale");
         foreach (string p in new[] { "MENU", "PROFILE", "OPCJE", "TWORCY", "START_GRY", "TAK_NIE", "NAZWA_GRACZA" })
             D<Renderer>(O(p, "Menu_cale", 0, 0, 1));
+        K<Renderer>("MENU").enabled = false;
         D<MENU_WLACZ>("MENU");
         PROFILE profile = D<PROFILE>("PROFILE");
         profile.nazwa_profil_1 = "Player 1"; profile.nazwa_profil_2 = "Player 2"; profile.nazwa_profil_3 = "Player 3";
@@ -320,6 +321,7 @@ public static class Scena
         D<PatrzNa>(Widoczny("Strach_na_wroble", null, 0, 1, 25)).cel = T("Traktor");
         D<Auto>(Widoczny("Pies", null, 3, 0, 12)).target = T("Traktor");
         D<ZmianaKoloru>(Widoczny("Lampa", null, -8, 3, 20));
+        D<ChowanieZbiorow>(Widoczny("Zboze", null, -14, 0, 20));
         tutorial_wlacz tutorial = D<tutorial_wlacz>(Widoczny("Tutorial_wlacz", null, 0, 1.25f, 0));
         tutorial.kamera_tutorial = K<Camera>("Kamera_tutorial"); tutorial.kamera_gra = K<Camera>("Kamera_glowna");
         tutorial_wylacz tutorialKoniec = D<tutorial_wylacz>(Widoczny("Tutorial_wylacz", null, 0, 0, -60));
@@ -367,6 +369,7 @@ public static class Scena
         {
             string nazwa = rodzaj + "_" + i;
             GameObject cialo = Widoczny(nazwa, null, x + 0.8f * i, 0, 50);
+            cialo.transform.eulerAngles = new Vector3(0, 180 * (i - 1), 0);
             D<Rigidbody>(cialo);
             D<TRuch>(cialo);
             GameObject model = O(nazwa + "_model", nazwa);

@@ -153,6 +153,16 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The screen point of a world point in front of the camera.</summary>
+        internal bool NaEkranie(Vector3 punkt, out Vector3 ekran)
+        {
+            float tg = (float)Math.Tan(PolowaPolaWidzenia * Math.PI / 180);
+            float proporcja = (float)Screen.width / Screen.height;
+            Vector3 l = Quaternion.Rotate(transform.rotation.Inverse, Vector3.Sub(punkt, transform.position));
+            ekran = new Vector3((l.x / l.z / (tg * proporcja) + 1) / 2 * Screen.width, (l.y / l.z / tg + 1) / 2 * Screen.height, 0);
+            return l.z > 0.01f;
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             float tg = (float)Math.Tan(PolowaPolaWidzenia * Math.PI / 180);

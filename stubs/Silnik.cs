@@ -54,7 +54,7 @@ namespace Stubs
             obiekty = new List<GameObject>();
             nowe.Clear(); wystartowane.Clear(); korutyny.Clear(); ruchy.Clear(); styki.Clear(); widoczne.Clear();
             Bledy.Clear(); Kontrolki.Clear(); trzymaneDo.Clear();
-            Input.klawisze.Clear(); Input.wcisniecie = false; Input.wpisane = "";
+            Input.klawisze.Clear(); Input.wcisniecie = false; Input.wpisane = ""; Input.mousePosition = new Vector3(0, 0, 0);
             wcisniety = puszczony = null; klikGUI = null; poziomDoWczytania = null; Zakonczono = false; Klatka = 0;
             Time.time = 0; Time.deltaTime = 0; Time.smoothDeltaTime = 0;
             Screen.Ustaw(1024, 768);
@@ -84,7 +84,7 @@ namespace Stubs
         public static void Pusc(GameObject go) { puszczony = go; }
         public static void KliknijGUI(float x, float y) { klikGUI = new Vector2(x, y); }
         public static void Wpisz(string tekst) { Input.wpisane += tekst; }
-        public static void Trzymaj(string klawisz, float sekundy) { trzymaneDo[klawisz] = Time.time + Math.Max(sekundy, KrokCzasu / 2); }
+        public static void Trzymaj(string klawisz, float sekundy) { trzymaneDo[klawisz] = Time.time + sekundy; }
 
         /// <summary>Runs frames for the given game time.</summary>
         public static void Czekaj(float sekundy)
@@ -111,10 +111,16 @@ namespace Stubs
 
             // input
             Input.klawisze.Clear();
-            foreach (var k in trzymaneDo.Where(k => k.Value >= Time.time).ToList()) Input.klawisze.Add(k.Key);
+            foreach (var k in trzymaneDo.Where(k => k.Value > Time.time - KrokCzasu / 2).ToList()) Input.klawisze.Add(k.Key);
             Input.wcisniecie = wcisniety != null || klikGUI.HasValue;
             if (klikGUI.HasValue) Input.mousePosition = new Vector3(klikGUI.Value.x, Screen.height - klikGUI.Value.y, 0);
-            if (wcisniety != null) Wyslij(wcisniety, "OnMouseDown", null, false, false);
+            if (wcisniety != null)
+            {
+                // The pointer stands over the pressed object where the camera sees it, else off the screen.
+                Camera kamera = Camera.main;
+                Input.mousePosition = kamera && kamera.NaEkranie(wcisniety.transform.position, out Vector3 ekran) ? ekran : new Vector3(-10000, -10000, 0);
+                Wyslij(wcisniety, "OnMouseDown", null, false, false);
+            }
             if (puszczony != null) Wyslij(puszczony, "OnMouseUp", null, false, false);
             wcisniety = puszczony = null;
 
@@ -195,7 +201,7 @@ namespace Stubs
         {
             string opis = $"{m.GetType().Name}.{nazwa} on {m.name}: {ex.GetType().Name}: {ex.Message}";
             Bledy.Add(opis);
-            Wypisz("[blad] " + opis);
+            Wypisz("[blad] " + opis + (Environment.GetEnvironmentVariable("STOS") != null ? ex.StackTrace : ""));
         }
 
         internal static void Wyslij(GameObject go, string metoda, object argument, bool zArgumentem, bool wymagaj)
