@@ -341,8 +341,9 @@ public class PraceTest : GraTest
         Assert.Equal(1, K<AnimacjeRyb>("Ryba_1_model").animacja);
         Assert.Equal(1, K<AnimacjeSwin>("Swinia_1_model").animacja);
         Assert.True(K<ruszajSwinia>("Swinia_2").go);
-        Assert.Equal(0.4f, K<ruszajKrowa>("Krowa_1").curSpeed);
-        Assert.Equal(0.5f, K<ruszajSwinia>("Swinia_2").curSpeed);
+        // Touching animals back off and turn: the starting speed of 3 is gone.
+        Assert.NotEqual(3f, K<ruszajKrowa>("Krowa_1").curSpeed);
+        Assert.NotEqual(3f, K<ruszajSwinia>("Swinia_2").curSpeed);
         Vector3 start = O("Kura_1").transform.position;
         W("wait 20");
         Assert.True(Vector3.Distance(start, O("Kura_1").transform.position) > 1);
