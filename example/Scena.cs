@@ -334,7 +334,7 @@ public static class Scena
         zmiana.punkt_kamery_4 = T("Punkt_kamery_4"); zmiana.punkt_kamery_5 = T("Punkt_kamery_5"); zmiana.punkt_kamery_6 = T("Punkt_kamery_6");
         zmiana.punkt_kamery_7 = T("Punkt_kamery_7"); zmiana.punkt_kamery_8 = T("Punkt_kamery_8"); zmiana.punkt_kamery_9 = T("Punkt_kamery_9");
         zmiana.punkt_kamery_10 = T("Punkt_kamery_10");
-        K<SmoothFollowZaTraktorem>("Kamera_glowna").target = T("Traktor");
+        K<SmoothFollowZaTraktorem>("Kamera_glowna").cel = T("Traktor");
         K<KameraPrzesuwanieStrzalkami>("Kamera_glowna").player_obiekt = T("Traktor");
 
         // ---- animals: a body with its walker and a model with its states, two of each kind ----

@@ -1,13 +1,13 @@
 using System;
 
 /// <summary>
-/// Keeps the camera odleglosc behind and wysokosc above its target, easing toward that place, and
-/// looks at the target.
+/// Keeps the camera odleglosc behind and wysokosc above cel, the tractor, easing toward that place,
+/// and looks at it.
 /// </summary>
 [Serializable]
 public class SmoothFollowZaTraktorem : UnityEngine.MonoBehaviour
 {
-	public UnityEngine.Transform target;
+	public UnityEngine.Transform cel;
 
 	public float odleglosc = 10;
 
@@ -19,17 +19,17 @@ public class SmoothFollowZaTraktorem : UnityEngine.MonoBehaviour
 
 	public void LateUpdate()
 	{
-		if (!target)
+		if (!cel)
 		{
 			return;
 		}
-		float kat = UnityEngine.Mathf.LerpAngle(transform.eulerAngles.y, target.eulerAngles.y, tlumienie_obrotu * UnityEngine.Time.deltaTime);
+		float kat = UnityEngine.Mathf.LerpAngle(transform.eulerAngles.y, cel.eulerAngles.y, tlumienie_obrotu * UnityEngine.Time.deltaTime);
 		float y = transform.position.y;
-		y += (target.position.y + wysokosc - y) * UnityEngine.Mathf.Clamp01(tlumienie_wysokosci * UnityEngine.Time.deltaTime);
+		y += (cel.position.y + wysokosc - y) * UnityEngine.Mathf.Clamp01(tlumienie_wysokosci * UnityEngine.Time.deltaTime);
 		double radiany = kat * Math.PI / 180;
-		UnityEngine.Vector3 cel = target.position;
-		transform.position = new UnityEngine.Vector3(cel.x - (float)Math.Sin(radiany) * odleglosc, y, cel.z - (float)Math.Cos(radiany) * odleglosc);
-		transform.LookAt(target);
+		UnityEngine.Vector3 pozycja = cel.position;
+		transform.position = new UnityEngine.Vector3(pozycja.x - (float)Math.Sin(radiany) * odleglosc, y, pozycja.z - (float)Math.Cos(radiany) * odleglosc);
+		transform.LookAt(cel);
 	}
 
 	public void Main()

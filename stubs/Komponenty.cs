@@ -187,7 +187,7 @@ namespace UnityEngine
     public class GUIStyle { }
 
     public enum QualityLevel { Fastest = 0, Fast, Simple, Good, Beautiful }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+    public enum PlayMode { StopAll = 4 }
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
     public static class QualitySettings

@@ -220,8 +220,9 @@ public class PraceTest : GraTest
     [Fact]
     public void P13_Traktor_jedzie_za_trasa_przez_punkty()
     {
-        NowaGra();
         Transform traktor = O("Traktor").transform;
+        traktor.position = new Vector3(0, -200, 0);
+        NowaGra();
         Assert.InRange(Vector3.Distance(traktor.position, new Vector3(10, 0, 10)), 0, 0.5f);
         W("wait 16");
         Assert.InRange(Vector3.Distance(traktor.position, O("Trasa").transform.position), 0, 0.3f);
@@ -326,7 +327,9 @@ public class PraceTest : GraTest
         W("click Farma_0", "wait 1");
         Assert.InRange(Y("Panel_kupna"), -0.1f, 0.1f);
         W("send Kamera_glowna NaTraktor true", "wait 3");
-        Assert.InRange(Vector3.Distance(kamera.position, O("Traktor").transform.position), 10, 12);
+        Vector3 traktor = O("Traktor").transform.position;
+        Assert.Equal(traktor.y + 5, kamera.position.y, 1);
+        Assert.Equal(10, Vector2.Distance(new Vector2(kamera.position.x, kamera.position.z), new Vector2(traktor.x, traktor.z)), 1);
         W("send Kamera_glowna NaTraktor false");
         Assert.False(K<SmoothFollowZaTraktorem>("Kamera_glowna").enabled);
         Assert.Equal(58, kamera.eulerAngles.x, 1);
