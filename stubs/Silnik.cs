@@ -201,7 +201,7 @@ namespace Stubs
         {
             string opis = $"{m.GetType().Name}.{nazwa} on {m.name}: {ex.GetType().Name}: {ex.Message}";
             Bledy.Add(opis);
-            Wypisz("[blad] " + opis + (Environment.GetEnvironmentVariable("STOS") != null ? ex.StackTrace : ""));
+            Wypisz("[blad] " + opis);
         }
 
         internal static void Wyslij(GameObject go, string metoda, object argument, bool zArgumentem, bool wymagaj)
