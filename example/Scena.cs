@@ -28,7 +28,7 @@ public static class Scena
     static T D<T>(GameObject go) where T : Component { return go.AddComponent<T>(); }
     static T D<T>(string nazwa) where T : Component { return poNazwie[nazwa].AddComponent<T>(); }
     static Transform T(string nazwa) { return poNazwie[nazwa].transform; }
-    static T K<T>(string nazwa) where T : Component { return (T)poNazwie[nazwa].GetComponent(typeof(T)); }
+    static T K<T>(string nazwa) where T : Component { return poNazwie[nazwa].GetComponent<T>(); }
     static Transform[] Ts(params string[] nazwy) { return Array.ConvertAll(nazwy, T); }
 
     /// <summary>An object that is seen: a renderer, and a collider so a tap can reach it.</summary>
@@ -40,7 +40,7 @@ public static class Scena
         return go;
     }
 
-    static GameObject Dzwiek(string nazwa) { GameObject go = O(nazwa, null, 0, -20, 0); D<AudioSource>(go); return go; }
+    static void Dzwiek(string nazwa) { D<AudioSource>(O(nazwa, null, 0, -20, 0)); }
 
     static GameObject Napis(string nazwa, string rodzic, float x, float y, bool wlaczony = true)
     {

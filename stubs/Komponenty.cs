@@ -153,21 +153,20 @@ namespace UnityEngine
             }
         }
 
+        static float Tg { get { return (float)Math.Tan(PolowaPolaWidzenia * Math.PI / 180); } }
+        static float Proporcja { get { return (float)Screen.width / Screen.height; } }
+
         /// <summary>The screen point of a world point in front of the camera.</summary>
         internal bool NaEkranie(Vector3 punkt, out Vector3 ekran)
         {
-            float tg = (float)Math.Tan(PolowaPolaWidzenia * Math.PI / 180);
-            float proporcja = (float)Screen.width / Screen.height;
             Vector3 l = Quaternion.Rotate(transform.rotation.Inverse, Vector3.Sub(punkt, transform.position));
-            ekran = new Vector3((l.x / l.z / (tg * proporcja) + 1) / 2 * Screen.width, (l.y / l.z / tg + 1) / 2 * Screen.height, 0);
+            ekran = new Vector3((l.x / l.z / (Tg * Proporcja) + 1) / 2 * Screen.width, (l.y / l.z / Tg + 1) / 2 * Screen.height, 0);
             return l.z > 0.01f;
         }
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            float tg = (float)Math.Tan(PolowaPolaWidzenia * Math.PI / 180);
-            float proporcja = (float)Screen.width / Screen.height;
-            Vector3 kierunek = new Vector3((2 * position.x / Screen.width - 1) * tg * proporcja, (2 * position.y / Screen.height - 1) * tg, 1);
+            Vector3 kierunek = new Vector3((2 * position.x / Screen.width - 1) * Tg * Proporcja, (2 * position.y / Screen.height - 1) * Tg, 1);
             return new Ray(transform.position, transform.TransformDirection(kierunek));
         }
     }
@@ -215,7 +214,6 @@ namespace UnityEngine
     {
         public static int width { get; private set; } = 1024;
         public static int height { get; private set; } = 768;
-        internal static bool pelnyEkran = true;
         public static Resolution[] resolutions
         {
             get
@@ -230,9 +228,7 @@ namespace UnityEngine
         {
             Screen.width = width;
             Screen.height = height;
-            pelnyEkran = fullscreen;
         }
-        internal static void Ustaw(int w, int h) { width = w; height = h; pelnyEkran = true; }
     }
 
     public static class Time

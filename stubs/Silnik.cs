@@ -51,13 +51,12 @@ namespace Stubs
         /// <summary>Starts afresh: empty scene, time 0, default screen, PlayerPrefs read again.</summary>
         public static void Reset(int ziarno = 1)
         {
-            obiekty = new List<GameObject>();
-            nowe.Clear(); wystartowane.Clear(); korutyny.Clear(); ruchy.Clear(); styki.Clear(); widoczne.Clear();
+            PustaScena();
             Bledy.Clear(); Kontrolki.Clear(); trzymaneDo.Clear();
             Input.klawisze.Clear(); Input.wcisniecie = false; Input.wpisane = ""; Input.mousePosition = new Vector3(0, 0, 0);
             wcisniety = puszczony = null; klikGUI = null; poziomDoWczytania = null; Zakonczono = false; Klatka = 0;
             Time.time = 0; Time.deltaTime = 0; Time.smoothDeltaTime = 0;
-            Screen.Ustaw(1024, 768);
+            Screen.SetResolution(1024, 768, true);
             QualitySettings.currentLevel = QualityLevel.Good;
             AudioListener.volume = 1;
             UnityEngine.Random.los = new System.Random(ziarno);
@@ -67,14 +66,19 @@ namespace Stubs
         /// <summary>Builds level n with BudujPoziom, then wakes every script of the scene.</summary>
         public static void Wczytaj(int poziom)
         {
-            obiekty = new List<GameObject>();
-            nowe.Clear(); wystartowane.Clear(); korutyny.Clear(); ruchy.Clear(); styki.Clear(); widoczne.Clear();
+            PustaScena();
             Application.loadedLevel = poziom;
             Wypisz("[poziom] " + poziom);
             wczytywanie = true;
             try { BudujPoziom(poziom); }
             finally { wczytywanie = false; }
             foreach (MonoBehaviour m in nowe.ToList()) Wywolaj(m, "Awake", null);
+        }
+
+        static void PustaScena()
+        {
+            obiekty = new List<GameObject>();
+            nowe.Clear(); wystartowane.Clear(); korutyny.Clear(); ruchy.Clear(); styki.Clear(); widoczne.Clear();
         }
 
         public static GameObject Znajdz(string nazwa) { return obiekty.FirstOrDefault(o => o.name == nazwa); }
@@ -85,13 +89,6 @@ namespace Stubs
         public static void KliknijGUI(float x, float y) { klikGUI = new Vector2(x, y); }
         public static void Wpisz(string tekst) { Input.wpisane += tekst; }
         public static void Trzymaj(string klawisz, float sekundy) { trzymaneDo[klawisz] = Time.time + sekundy; }
-
-        /// <summary>Runs frames for the given game time.</summary>
-        public static void Czekaj(float sekundy)
-        {
-            float koniec = Time.time + sekundy - KrokCzasu / 2;
-            do Klatka1(); while (Time.time < koniec && !Zakonczono);
-        }
 
         /// <summary>Runs one frame.</summary>
         public static void Klatka1()
@@ -360,8 +357,6 @@ namespace Stubs
             Vector3 s = GUI.macierz.skala, t = GUI.macierz.przesuniecie;
             Kontrolki.Add(new KontrolkaGUI { Rodzaj = rodzaj, Tekst = tekst, X = r.x * s.x + t.x, Y = r.y * s.y + t.y, Szerokosc = r.width * s.x, Wysokosc = r.height * s.y });
         }
-
-        internal static string Wpisane { get { return Input.wpisane; } }
     }
 }
 
@@ -375,7 +370,7 @@ namespace UnityEngine
 
         public static string TextField(Rect position, string text, int maxLength)
         {
-            foreach (char c in Stubs.Engine.Wpisane)
+            foreach (char c in Input.wpisane)
             {
                 if (c == '\b') { if (text.Length > 0) text = text.Substring(0, text.Length - 1); }
                 else if (text.Length < maxLength) text += c;

@@ -41,6 +41,8 @@ public abstract class GraTest : IDisposable
 
     protected void W(params string[] polecenia) { foreach (string p in polecenia) Gra.Wykonaj(p); }
 
+    protected static readonly string Kasuj = new string('\b', 8);
+
     protected static GameObject O(string nazwa) { return Engine.Znajdz(nazwa); }
     protected static T K<T>(string nazwa) where T : Component { return O(nazwa).GetComponent<T>(); }
     protected static bool Widac(string nazwa) { return K<Renderer>(nazwa).enabled; }
@@ -49,7 +51,7 @@ public abstract class GraTest : IDisposable
     /// <summary>Name entry for a new profile, then the goal screen until play runs.</summary>
     protected void NowaGra(string nazwa = "Ania", int profil = 1)
     {
-        W("click Start", "click Profil_" + profil, "type " + new string('\b', 8) + nazwa, "click Nazwa_profilu", "wait 2.2");
+        W("click Start", "click Profil_" + profil, "type " + Kasuj + nazwa, "click Nazwa_profilu", "wait 2.2");
     }
 
     /// <summary>Puts the tractor into a trigger for a frame, and out again.</summary>

@@ -6,9 +6,9 @@ using Xunit;
 
 public class PraceTest : GraTest
 {
-    static readonly string Kasuj = new string('\b', 8);
-
     int Dzwieki(string zrodlo) { return Wyjscie.ToString().Split('\n').Count(l => l.Trim() == "[dzwiek] " + zrodlo); }
+
+    static Transform T(string nazwa) { return O(nazwa).transform; }
 
     [Fact]
     public void P01_Menu_przelacza_panele_a_wyjscie_konczy_program()
@@ -237,8 +237,6 @@ public class PraceTest : GraTest
         W("wait 2");
         Assert.Equal(0, Vector3.Distance(postoj, traktor.position), 3);
     }
-
-    static Transform T(string nazwa) { return O(nazwa).transform; }
 
     [Fact]
     public void P14_Skrzynki_na_przyczepe_lista_i_oproznianie()

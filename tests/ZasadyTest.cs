@@ -5,8 +5,6 @@ using Xunit;
 
 public class ZasadyTest : GraTest
 {
-    static readonly string Kasuj = new string('\b', 8);
-
     [Fact]
     public void Nazwy_puste_zastepcze_i_domyslne_sa_odrzucane_a_dluzsze_przyciete()
     {
