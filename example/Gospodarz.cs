@@ -38,48 +38,55 @@ public sealed class Gospodarz
         string[] s = linia.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (s.Length == 0 || s[0].StartsWith("#")) return true;
         string reszta = linia.Trim().Substring(s[0].Length).Trim();
-        switch (s[0])
+        try
         {
-            case "click":
-                GameObject go = Obiekt(reszta);
-                if (go == null) break;
-                Engine.Wcisnij(go);
-                Klatka();
-                Engine.Pusc(go);
-                Klatka();
-                break;
-            case "gui":
-                Engine.KliknijGUI(Liczba(s[1]), Liczba(s[2]));
-                Klatka();
-                Klatka();
-                break;
-            case "type":
-                Engine.Wpisz(reszta.Replace("\\b", "\b"));
-                Klatka();
-                break;
-            case "key":
-                float ile = s.Length > 2 ? Liczba(s[2]) : Engine.KrokCzasu;
-                Engine.Trzymaj(s[1], ile);
-                Czekaj(ile);
-                Klatka();
-                break;
-            case "wait":
-                Czekaj(Liczba(s[1]));
-                break;
-            case "send":
-                GameObject cel = Obiekt(s[1]);
-                if (cel == null) break;
-                Engine.Wyslij(cel, s[2], s.Length > 3 ? Argument(s[3]) : null);
-                Klatka();
-                break;
-            case "show":
-                Pokaz();
-                break;
-            case "quit":
-                return false;
-            default:
-                pisz("unknown command; commands: " + Polecenia);
-                break;
+            switch (s[0])
+            {
+                case "click":
+                    GameObject go = Obiekt(reszta);
+                    if (go == null) break;
+                    Engine.Wcisnij(go);
+                    Klatka();
+                    Engine.Pusc(go);
+                    Klatka();
+                    break;
+                case "gui":
+                    Engine.KliknijGUI(Liczba(s[1]), Liczba(s[2]));
+                    Klatka();
+                    Klatka();
+                    break;
+                case "type":
+                    Engine.Wpisz(reszta.Replace("\\b", "\b"));
+                    Klatka();
+                    break;
+                case "key":
+                    float ile = s.Length > 2 ? Liczba(s[2]) : Engine.KrokCzasu;
+                    Engine.Trzymaj(s[1], ile);
+                    Czekaj(ile);
+                    Klatka();
+                    break;
+                case "wait":
+                    Czekaj(Liczba(s[1]));
+                    break;
+                case "send":
+                    GameObject cel = Obiekt(s[1]);
+                    if (cel == null) break;
+                    Engine.Wyslij(cel, s[2], s.Length > 3 ? Argument(s[3]) : null);
+                    Klatka();
+                    break;
+                case "show":
+                    Pokaz();
+                    break;
+                case "quit":
+                    return false;
+                default:
+                    pisz("unknown command; commands: " + Polecenia);
+                    break;
+            }
+        }
+        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+        {
+            pisz("unknown command; commands: " + Polecenia);
         }
         Podsumuj();
         return !Engine.Zakonczono;
