@@ -50,15 +50,6 @@ namespace Boo.Lang.Runtime
 
         const BindingFlags Publiczne = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
 
-        public static object GetProperty(object target, string name)
-        {
-            PropertyInfo p = target.GetType().GetProperty(name, Publiczne);
-            if (p != null) return p.GetValue(target);
-            FieldInfo f = target.GetType().GetField(name, Publiczne);
-            if (f != null) return f.GetValue(target);
-            throw new MissingMemberException(target.GetType().Name, name);
-        }
-
         public static object SetProperty(object target, string name, object value)
         {
             PropertyInfo p = target.GetType().GetProperty(name, Publiczne);
