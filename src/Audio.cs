@@ -162,9 +162,10 @@ public class Audio : UnityEngine.MonoBehaviour
 		thisTransform = transform;
 		
 		// depends on the components variable and other things
-		Volume(this.volume);
+		// Volume comes after the limits, as it clamps the loudness between them.
 		MinVolume(this.minVolume);
 		MaxVolume(this.maxVolume);
+		Volume(this.volume);
 		RolloffFactor(this.rolloffFactor);
 		
 		// call refresh properties so the component stay intact in editor mode

@@ -173,7 +173,7 @@ public class Triger_ZAMOWIENIA : UnityEngine.MonoBehaviour
         // that moment.
         this.ilosc_aktywnych_farm = 0;
         int farm = 0;
-        while (farm < 9)
+        while (farm < 8)
         {
             // Each farm owns a block of 40 entries in TablicaHodowli. Offset 10 marks the farm as
             // active.
@@ -186,7 +186,7 @@ public class Triger_ZAMOWIENIA : UnityEngine.MonoBehaviour
             farm = checked(farm + 1);
         }
         int farmIndex = 0;
-        while (farmIndex < 9)
+        while (farmIndex < 8)
         {
             if (this.ilosc_aktywnych_farm > 0)
             {

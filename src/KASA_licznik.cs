@@ -314,9 +314,10 @@ public class KASA_licznik : MonoBehaviour
 							TablicaOtwieraniaSklepu.values[stageIndex] = 0;
 							owner.pauza();
 							owner.zaliczony_etap_pokaz.renderer.enabled = true;
-							// Reads the next entry as the new goal. If the last entry fires, this
-							// index is past the end of the array.
-							owner.nowy_cel.Cel_finansowy(TablicaOtwieraniaSklepu.values[stageIndex + 1]);
+							// Reads the next entry as the new goal. The last entry has none, so
+							// the goal text is left as it is.
+							if (stageIndex + 1 < TablicaOtwieraniaSklepu.values.Length)
+								owner.nowy_cel.Cel_finansowy(TablicaOtwieraniaSklepu.values[stageIndex + 1]);
 							return Yield(3, new WaitForSeconds((float)owner.czas_wyswietlania_zaliczonego_etapu));
 						}
 					}

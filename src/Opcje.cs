@@ -51,14 +51,16 @@ public class Opcje : MonoBehaviour
         // This counts the recognised modes. It is also the next free slot in
         // obslugiwane_rozdzielczosci, which has 7 slots.
         numer_rozdzielczosci = 0;
+        // A size that is not reported keeps -1, so it matches no slot.
+        res_800x600 = res_1024x768 = res_1280x800 = res_1280x960 = res_1440x900 = res_1680x1050 = -1;
         // The grid index maps 0..4 to Fastest..Beautiful when saving.
         AA_wybrany = (int)QualitySettings.currentLevel;
         int i;
         int index = 0;
         Resolution[] resolutions = rozdzielczosci;
         // Each reported mode that matches a listed size takes the next slot. Slot numbers
-        // therefore follow the order of Screen.resolutions. A size reported twice fills two slots,
-        // and its res_ field keeps the later one.
+        // therefore follow the order of Screen.resolutions. A size reported again, such as at
+        // another refresh rate, keeps its first slot.
         for (int count = resolutions.Length; index < count; index = checked(index + 1))
         {
             // In editor mode the six labels and indices are fixed, and the count resets to 6 on
@@ -69,8 +71,8 @@ public class Opcje : MonoBehaviour
                 selectionGridInt = 1;
                 obslugiwane_rozdzielczosci[0] = "800 x 600";
                 obslugiwane_rozdzielczosci[1] = "1024 x 768";
-                obslugiwane_rozdzielczosci[2] = "1280 x 1024";
-                obslugiwane_rozdzielczosci[3] = "1280 x 800";
+                obslugiwane_rozdzielczosci[2] = "1280 x 800";
+                obslugiwane_rozdzielczosci[3] = "1280 x 960";
                 obslugiwane_rozdzielczosci[4] = "1440 x 900";
                 obslugiwane_rozdzielczosci[5] = "1680 x 1050";
                 res_800x600 = 0;
@@ -80,7 +82,7 @@ public class Opcje : MonoBehaviour
                 res_1440x900 = 4;
                 res_1680x1050 = 5;
             }
-            if (resolutions[index].width == 800 && resolutions[index].height == 600)
+            if (resolutions[index].width == 800 && resolutions[index].height == 600 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "800 x 600 (4:3)") < 0)
             {
                 res_800x600 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "800 x 600 (4:3)";
@@ -88,32 +90,32 @@ public class Opcje : MonoBehaviour
             }
             // When found, 1024x768 also becomes the default selection. It is skipped in editor
             // mode because slot 1 already holds it.
-            if (!roboczy_edytor && resolutions[index].width == 1024 && resolutions[index].height == 768)
+            if (!roboczy_edytor && resolutions[index].width == 1024 && resolutions[index].height == 768 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "1024 x 768 (4:3)") < 0)
             {
                 res_1024x768 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "1024 x 768 (4:3)";
                 selectionGridInt = numer_rozdzielczosci;
                 numer_rozdzielczosci = checked(numer_rozdzielczosci + 1);
             }
-            if (resolutions[index].width == 1280 && resolutions[index].height == 960)
+            if (resolutions[index].width == 1280 && resolutions[index].height == 960 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "1280 x 960 (4:3)") < 0)
             {
                 res_1280x960 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "1280 x 960 (4:3)";
                 numer_rozdzielczosci = checked(numer_rozdzielczosci + 1);
             }
-            if (resolutions[index].width == 1280 && resolutions[index].height == 800)
+            if (resolutions[index].width == 1280 && resolutions[index].height == 800 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "1280 x 800 (16:9)") < 0)
             {
                 res_1280x800 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "1280 x 800 (16:9)";
                 numer_rozdzielczosci = checked(numer_rozdzielczosci + 1);
             }
-            if (resolutions[index].width == 1440 && resolutions[index].height == 900)
+            if (resolutions[index].width == 1440 && resolutions[index].height == 900 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "1440 x 900 (16:9)") < 0)
             {
                 res_1440x900 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "1440 x 900 (16:9)";
                 numer_rozdzielczosci = checked(numer_rozdzielczosci + 1);
             }
-            if (resolutions[index].width == 1680 && resolutions[index].height == 1050)
+            if (resolutions[index].width == 1680 && resolutions[index].height == 1050 && System.Array.IndexOf(obslugiwane_rozdzielczosci, "1680 x 1050 (16:9)") < 0)
             {
                 res_1680x1050 = numer_rozdzielczosci;
                 obslugiwane_rozdzielczosci[numer_rozdzielczosci] = "1680 x 1050 (16:9)";
@@ -157,9 +159,9 @@ public class Opcje : MonoBehaviour
         {
             GUI.skin = guiSkin;
             x_zapisz = Screen.width / 2;
-            // Integer division makes the scale step in whole numbers. For example, 1536/768 gives
-            // 2 and 900/768 gives 1.
-            GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1));
+            // Integer division makes the scale step in whole numbers, never below 1. For example,
+            // 1536/768 gives 2, 900/768 gives 1 and 600/768 also gives 1.
+            GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Mathf.Max(1, Screen.height / nativeVerticalResolution), Mathf.Max(1, Screen.height / nativeVerticalResolution), 1));
             // The three columns sit at a quarter, half and three quarters of the width. Each is
             // shifted 99 px left for the 188 px controls, with headings 50 px above.
             GUI.Label(checked(new Rect(x_zapisz / 2 - 99, y_rozdzielczosc_gotowa - 50, rozdzielczosc_grafika.width, rozdzielczosc_grafika.height)), rozdzielczosc_grafika);
@@ -188,9 +190,8 @@ public class Opcje : MonoBehaviour
             if (GUI.Button(new Rect(checked(x_zapisz - 99), y_zapisz, 188, 50), string.Empty, SaveButtonStyle))
             {
                 SoundSource.audio.Play();
-                // res_ fields of modes never reported keep their earlier value (0 at first), so
-                // several can equal the selection. The first matching branch wins, checked in this
-                // order.
+                // res_ fields of modes never reported stay -1 and match no selection. The first
+                // matching branch wins, checked in this order.
                 int selected = selectionGridInt;
                 if (selected == res_800x600)
                 {

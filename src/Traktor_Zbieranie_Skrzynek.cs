@@ -76,11 +76,11 @@ public class Traktor_Zbieranie_Skrzynek : UnityEngine.MonoBehaviour
 		// e.g. 50 - 18 = 32.
 		if (TablicaHodowli.values[340]) pojemnosc_przyczepy = 50; else pojemnosc_przyczepy = 25;
 		ilosc_wolnego_miejsca = (pojemnosc_przyczepy - TablicaPrzyczepy.values[8]);
-		// Scans the field's 10 flags from last to first, counting and clearing each set one. Start
-		// 12 covers flags 21 down to 12.
+		// Scans the field's 10 flags from last to first, counting and clearing each set one while
+		// free space is left; the rest stay on the field. Start 12 covers flags 21 down to 12.
 		for (int i = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(numer_pierwszej_skrzynki) + 9; i >= Boo.Lang.Runtime.RuntimeServices.UnboxInt32(numer_pierwszej_skrzynki); i--)
 		{
-			if (true == TablicaHodowli.values[i])
+			if (true == TablicaHodowli.values[i] && ilosc_zebranego_towaru < ilosc_wolnego_miejsca)
 			{
 				ilosc_zebranego_towaru++;
 				TablicaHodowli.values[i] = false;

@@ -218,7 +218,7 @@ namespace UnityEngine
         {
             get
             {
-                int[,] tryby = { { 800, 600 }, { 1024, 768 }, { 1280, 800 }, { 1280, 960 }, { 1440, 900 }, { 1680, 1050 } };
+                int[,] tryby = Stubs.Engine.TrybyEkranu;
                 Resolution[] r = new Resolution[tryby.GetLength(0)];
                 for (int i = 0; i < r.Length; i++) { r[i].width = tryby[i, 0]; r[i].height = tryby[i, 1]; }
                 return r;

@@ -31,6 +31,8 @@ namespace Stubs
         public static int Klatka { get; private set; }
         public static readonly List<string> Bledy = new List<string>();
         public static readonly List<KontrolkaGUI> Kontrolki = new List<KontrolkaGUI>();
+        /// <summary>The sizes the display reports in Screen.resolutions, one a row.</summary>
+        public static int[,] TrybyEkranu = { { 800, 600 }, { 1024, 768 }, { 1280, 800 }, { 1280, 960 }, { 1440, 900 }, { 1680, 1050 } };
 
         static List<GameObject> obiekty = new List<GameObject>();
         static readonly List<MonoBehaviour> nowe = new List<MonoBehaviour>();

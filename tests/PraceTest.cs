@@ -132,6 +132,19 @@ public class PraceTest : GraTest
         Assert.Equal(QualityLevel.Fast, QualitySettings.currentLevel);
         Assert.True(Widac("MENU"));
         Assert.False(Widac("OPCJE"));
+        // Below the native height the GUI keeps its size.
+        W("click Opcje_przycisk", "gui 250 275", "gui 600 720", "click Opcje_przycisk");
+        Assert.Equal(600, Screen.height);
+        Assert.Contains(Engine.Kontrolki, k => k.Rodzaj == "SelectionGrid" && k.Szerokosc == 188);
+        // Sizes at two refresh rates take one slot each; an unreported size matches none.
+        int[,] tryby = Engine.TrybyEkranu;
+        Engine.TrybyEkranu = new[,] { { 1024, 768 }, { 1024, 768 }, { 1280, 800 }, { 1280, 800 }, { 1280, 960 }, { 1280, 960 }, { 1440, 900 }, { 1440, 900 } };
+        try { Gra.Uruchom(); } finally { Engine.TrybyEkranu = tryby; }
+        W("click Opcje_przycisk");
+        Assert.Contains(Engine.Kontrolki, k => k.Tekst == "[1024 x 768 (4:3)] | 1280 x 800 (16:9) | 1280 x 960 (4:3) | 1440 x 900 (16:9)");
+        Assert.Equal(3, Engine.Kontrolki.Count(k => k.Rodzaj == "SelectionGrid"));
+        W("gui 500 690");
+        Assert.Equal(768, Screen.height);
     }
 
     [Fact]
@@ -386,6 +399,10 @@ public class PraceTest : GraTest
         Assert.Equal(1 / Vector3.Distance(new Vector3(10, 12, -10), new Vector3(0, 0, 10)), glosnik.volume, 3);
         W("send Kamera_glowna Volume 0.5");
         Assert.Equal(0.316f, AudioListener.volume, 2);
+        Audio staly = new GameObject("Glosnik_staly").AddComponent<Audio>();
+        staly.ignoreDistance = true;
+        W("wait 0.04");
+        Assert.Equal(1, staly.audio.volume);
     }
 
     [Fact]

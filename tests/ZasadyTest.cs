@@ -94,6 +94,11 @@ public class ZasadyTest : GraTest
         Przejazd("Sprzedaz_1");
         Assert.Equal(0, Triger_ZAMOWIENIA.kara_kolka_zam[0]);
         Assert.Equal(0, TablicaZamowien.values[0]);
+
+        // Eight farms: the flag at 330 belongs to no farm.
+        TablicaHodowli.values[330] = true;
+        Przejazd("Zamowienia");
+        Assert.Equal(0, TablicaZamowien.values[8]);
     }
 
     [Fact]
@@ -117,6 +122,13 @@ public class ZasadyTest : GraTest
         Assert.Equal(1, PlayerPrefs.GetInt("wygrany_profil_1"));
         Assert.Equal(10010, PlayerPrefs.GetInt("kasa_profil_1"));
         Assert.True(Widac("MENU"));
+
+        // The last threshold of a table opens the shop too.
+        Gra.Uruchom();
+        K<TablicaOtwieraniaSklepu>("Dane").values_reczne = new[] { 0, 500 };
+        NowaGra("Ola", 2);
+        W("send Kasa dodaj_kase 500", "wait 2.1");
+        Assert.Equal(0, Y("Sklep"));
     }
 
     [Fact]
@@ -174,5 +186,11 @@ public class ZasadyTest : GraTest
         W("click Oproznij", "wait 0.04");
         Assert.Equal(0, TablicaPrzyczepy.values[8]);
         Assert.False(TablicaHodowli.values[341]);
+        // A nearly full trailer takes only what fits; the rest stay on the field.
+        TablicaPrzyczepy.values[0] = 24;
+        TablicaHodowli.values[92] = TablicaHodowli.values[93] = TablicaHodowli.values[94] = true;
+        W("wait 0.04", "send Traktor ZbierzSkrzynki 92");
+        Assert.Equal(1, TablicaPrzyczepy.values[2]);
+        Assert.True(TablicaHodowli.values[92] && TablicaHodowli.values[93]);
     }
 }
