@@ -172,6 +172,8 @@ public class Triger_ZAMOWIENIA : UnityEngine.MonoBehaviour
         // The active-farm list is rebuilt from zero on each entry, so it reflects the flags at
         // that moment.
         this.ilosc_aktywnych_farm = 0;
+        // The bell rings only for an order created on this entry.
+        this.dzwonek = false;
         int farm = 0;
         while (farm < 8)
         {

@@ -167,7 +167,7 @@ public class KASA_licznik : MonoBehaviour
 		for (int j = 0; j < this.obrazki_schowaj_jedzenie.Length; j++)
 		{
 			Vector3 position = this.obrazki_schowaj_jedzenie[j].localPosition;
-			position.x = 0f;
+			position.x = -50f;
 			this.obrazki_schowaj_jedzenie[j].localPosition = position;
 		}
 		this.CZAS.StopTimer();
@@ -198,8 +198,7 @@ public class KASA_licznik : MonoBehaviour
 		for (int j = 0; j < this.obrazki_schowaj_jedzenie.Length; j++)
 		{
 			Vector3 position = this.obrazki_schowaj_jedzenie[j].localPosition;
-			// x is set to 0 both here and in pauza, so these pictures do not move between the two
-			// states.
+			// pauza parks these pictures at x -50; this brings them back to x 0.
 			position.x = 0f;
 			this.obrazki_schowaj_jedzenie[j].localPosition = position;
 		}

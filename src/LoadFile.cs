@@ -14,8 +14,8 @@ using System.IO;
 	    /// </summary>
 	    public void Start(){
 				if(File.Exists(file)){
-	            // The reader is never closed here.
-	            StreamReader r = File.OpenText(file);
+	            // The reader is closed when this block ends.
+	            using StreamReader r = File.OpenText(file);
 	            var info = r.ReadLine();
 	            while(info != null){
 	            	Debug.Log(info);

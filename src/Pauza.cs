@@ -92,7 +92,8 @@ public class Pauza : MonoBehaviour
         for (int j = 0; j < obrazki_schowaj_jedzenie.Length; j = checked(j + 1))
         {
             Vector3 pozycja = obrazki_schowaj_jedzenie[j].localPosition;
-            pozycja.x = 0;
+            // Food icons are parked at x -50 while paused; powrot puts them back at x 0.
+            pozycja.x = -50;
             obrazki_schowaj_jedzenie[j].localPosition = pozycja;
         }
         CZAS.StopTimer();

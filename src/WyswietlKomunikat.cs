@@ -102,9 +102,8 @@ public class WyswietlKomunikat : MonoBehaviour
 		int j = 0;
 		while (j < Extensions.get_length(obrazki_schowaj_jedzenie))
 		{
-			// The food images get local x = 0 here and also in powrot, so pausing leaves them
-			// where they were.
-			int scratch8 = 0;
+			// The food images are moved to local x = -50; powrot moves them back to x = 0.
+			int scratch8 = -50;
 			int scratch9 = j;
 			Transform[] scratch10 = obrazki_schowaj_jedzenie;
 			scratch0 = scratch10[RuntimeServices.NormalizeArrayIndex(scratch10, scratch9)].localPosition;

@@ -52,9 +52,8 @@ public class ZYCIE_kup_jedzenie : MonoBehaviour
 		{
 			przelacznik = true;
 			float[] values = ZYCIE_poziomy.values;
-			// The money check is against 10, not cena_jedzenia, so a changed price is not what is
-			// tested.
-			if (values[RuntimeServices.NormalizeArrayIndex(values, numer_farmy)] < 10 && !(KASA_licznik.stan_kasy < 10))
+			// Feed is bought only while the money covers cena_jedzenia.
+			if (values[RuntimeServices.NormalizeArrayIndex(values, numer_farmy)] < 10 && !(KASA_licznik.stan_kasy < cena_jedzenia))
 			{
 				KASA.odejmin_kase(cena_jedzenia);
 				float[] values2 = ZYCIE_poziomy.values;

@@ -46,7 +46,8 @@ public class ruszajKrowa : MonoBehaviour
 	/// </summary>
 	public void OnCollisionStay (Collision collision){	
 	if (collision.rigidbody){
-		zakret_temp = zakret;
+		// Only the turn from before the contact is kept, not the hard turn of an earlier step.
+		if (zakret != 1f) zakret_temp = zakret;
 		zakret = 1f;
 		curSpeed = Random.Range(0.4f *-1, 0.3f *-1);
 		

@@ -46,7 +46,8 @@ public class ruszajKura : MonoBehaviour
 	/// </summary>
 	public void OnCollisionStay (Collision collision){	
 	if (collision.rigidbody){
-		zakret_temp = zakret;
+		// Only the turn from before the contact is kept, not the hard turn of an earlier step.
+		if (zakret != 2f) zakret_temp = zakret;
 		zakret = 2f;
 		
 		

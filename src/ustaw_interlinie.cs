@@ -18,7 +18,7 @@ public class ustaw_interlinie : MonoBehaviour {
 		
        if (System.IO.File.Exists(file))
        {
-           StreamReader reader = System.IO.File.OpenText(file);
+           using StreamReader reader = System.IO.File.OpenText(file);
  		
 		// Each line must parse as a float or float.Parse throws, and the last line sets the
 		// spacing.
