@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows a message for czas seconds while the game is paused, then restores the HUD and resumes.
@@ -82,37 +80,23 @@ public class WyswietlKomunikat : MonoBehaviour
 		zawartosc_przyczepy = TablicaPrzyczepy.widac_zawartosc_przyczepy;
 		Zawartosc_przyczepy.Pokaz_zaw_przyczepy(false);
 		int i = 0;
-		Vector3 scratch0;
-		while (i < Extensions.get_length(obrazki_schowaj))
+		Vector3 pozycja;
+		while (i < obrazki_schowaj.Length)
 		{
 			// Every image in obrazki_schowaj is moved to local y = -50; powrot moves it back to y
 			// = 0, so their resting y must be 0.
-			int scratch1 = -50;
-			int scratch2 = i;
-			Transform[] scratch3 = obrazki_schowaj;
-			scratch0 = scratch3[RuntimeServices.NormalizeArrayIndex(scratch3, scratch2)].localPosition;
-			float scratch4;
-			scratch0.y = scratch4 = scratch1;
-			int scratch5 = i;
-			Transform[] scratch6 = obrazki_schowaj;
-			Vector3 scratch7;
-			scratch6[RuntimeServices.NormalizeArrayIndex(scratch6, scratch5)].localPosition = scratch7 = scratch0;
+			pozycja = obrazki_schowaj[i].localPosition;
+			pozycja.y = -50;
+			obrazki_schowaj[i].localPosition = pozycja;
 			i = i + 1;
 		}
 		int j = 0;
-		while (j < Extensions.get_length(obrazki_schowaj_jedzenie))
+		while (j < obrazki_schowaj_jedzenie.Length)
 		{
 			// The food images are moved to local x = -50; powrot moves them back to x = 0.
-			int scratch8 = -50;
-			int scratch9 = j;
-			Transform[] scratch10 = obrazki_schowaj_jedzenie;
-			scratch0 = scratch10[RuntimeServices.NormalizeArrayIndex(scratch10, scratch9)].localPosition;
-			float scratch11;
-			scratch0.x = scratch11 = scratch8;
-			int scratch12 = j;
-			Transform[] scratch13 = obrazki_schowaj_jedzenie;
-			Vector3 scratch14;
-			scratch13[RuntimeServices.NormalizeArrayIndex(scratch13, scratch12)].localPosition = scratch14 = scratch0;
+			pozycja = obrazki_schowaj_jedzenie[j].localPosition;
+			pozycja.x = -50;
+			obrazki_schowaj_jedzenie[j].localPosition = pozycja;
 			j = j + 1;
 		}
 		CZAS.StopTimer();
@@ -134,34 +118,20 @@ public class WyswietlKomunikat : MonoBehaviour
 			Zawartosc_przyczepy.Pokaz_zaw_przyczepy(true);
 		}
 		int i = 0;
-		Vector3 scratch0;
-		while (i < Extensions.get_length(obrazki_schowaj))
+		Vector3 pozycja;
+		while (i < obrazki_schowaj.Length)
 		{
-			int scratch1 = 0;
-			int scratch2 = i;
-			Transform[] scratch3 = obrazki_schowaj;
-			scratch0 = scratch3[RuntimeServices.NormalizeArrayIndex(scratch3, scratch2)].localPosition;
-			float scratch4;
-			scratch0.y = scratch4 = scratch1;
-			int scratch5 = i;
-			Transform[] scratch6 = obrazki_schowaj;
-			Vector3 scratch7;
-			scratch6[RuntimeServices.NormalizeArrayIndex(scratch6, scratch5)].localPosition = scratch7 = scratch0;
+			pozycja = obrazki_schowaj[i].localPosition;
+			pozycja.y = 0;
+			obrazki_schowaj[i].localPosition = pozycja;
 			i = i + 1;
 		}
 		int j = 0;
-		while (j < Extensions.get_length(obrazki_schowaj_jedzenie))
+		while (j < obrazki_schowaj_jedzenie.Length)
 		{
-			int scratch8 = 0;
-			int scratch9 = j;
-			Transform[] scratch10 = obrazki_schowaj_jedzenie;
-			scratch0 = scratch10[RuntimeServices.NormalizeArrayIndex(scratch10, scratch9)].localPosition;
-			float scratch11;
-			scratch0.x = scratch11 = scratch8;
-			int scratch12 = j;
-			Transform[] scratch13 = obrazki_schowaj_jedzenie;
-			Vector3 scratch14;
-			scratch13[RuntimeServices.NormalizeArrayIndex(scratch13, scratch12)].localPosition = scratch14 = scratch0;
+			pozycja = obrazki_schowaj_jedzenie[j].localPosition;
+			pozycja.x = 0;
+			obrazki_schowaj_jedzenie[j].localPosition = pozycja;
 			j = j + 1;
 		}
 		CZAS.WznowTimer();

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Feed levels for eight farms, stored in the static values array shared with the buying script.
@@ -188,13 +186,10 @@ public class ZYCIE_poziomy : MonoBehaviour
 	{
 		// The array length follows values_reczne, but Update indexes farms 0 to 7, so it needs at
 		// least 8 entries.
-		ZYCIE_poziomy.values = new float[Extensions.get_length(values_reczne)];
-		for (int i = 0; i < Extensions.get_length(values_reczne); i++)
+		ZYCIE_poziomy.values = new float[values_reczne.Length];
+		for (int i = 0; i < values_reczne.Length; i++)
 		{
-			float[] values = ZYCIE_poziomy.values;
-			int scratch0 = RuntimeServices.NormalizeArrayIndex(values, i);
-			float[] reczne = this.values_reczne;
-			values[scratch0] = reczne[RuntimeServices.NormalizeArrayIndex(reczne, i)];
+			ZYCIE_poziomy.values[i] = values_reczne[i];
 		}
 		czas_odliczania_temp_1 = czas_odliczania_1;
 		czas_odliczania_temp_2 = czas_odliczania_2;
@@ -208,13 +203,10 @@ public class ZYCIE_poziomy : MonoBehaviour
 
 	public virtual void Start()
 	{
-		ZYCIE_poziomy.values = new float[Extensions.get_length(values_reczne)];
-		for (int i = 0; i < Extensions.get_length(values_reczne); i++)
+		ZYCIE_poziomy.values = new float[values_reczne.Length];
+		for (int i = 0; i < values_reczne.Length; i++)
 		{
-			float[] values = ZYCIE_poziomy.values;
-			int scratch0 = RuntimeServices.NormalizeArrayIndex(values, i);
-			float[] reczne = this.values_reczne;
-			values[scratch0] = reczne[RuntimeServices.NormalizeArrayIndex(reczne, i)];
+			ZYCIE_poziomy.values[i] = values_reczne[i];
 		}
 		czas_odliczania_temp_1 = czas_odliczania_1;
 		czas_odliczania_temp_2 = czas_odliczania_2;
@@ -234,10 +226,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 		{
 			for (int i = 0; i < 8; i++)
 			{
-				float[] values = ZYCIE_poziomy.values;
-				int scratch0 = RuntimeServices.NormalizeArrayIndex(values, i);
-				float[] reczne = this.values_reczne;
-				values[scratch0] = reczne[RuntimeServices.NormalizeArrayIndex(reczne, i)];
+				ZYCIE_poziomy.values[i] = values_reczne[i];
 			}
 		}
 		// Nothing is consumed while the game flag is off, for example while a message is shown.
@@ -253,8 +242,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				// Farm n owns slots n*40 to n*40+8 of TablicaHodowli.values; farm 0 uses 0..8.
 				for (zwierze_1 = 0; zwierze_1 < 9; zwierze_1++)
 				{
-					bool[] values = TablicaHodowli.values;
-					if (values[RuntimeServices.NormalizeArrayIndex(values, zwierze_1)])
+					if (TablicaHodowli.values[zwierze_1])
 					{
 						ilosc_zwierzat_1 += 1f;
 					}
@@ -282,8 +270,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_2 = 0f;
 				for (zwierze_2 = 40; zwierze_2 < 49; zwierze_2++)
 				{
-					bool[] values2 = TablicaHodowli.values;
-					if (values2[RuntimeServices.NormalizeArrayIndex(values2, zwierze_2)])
+					if (TablicaHodowli.values[zwierze_2])
 					{
 						ilosc_zwierzat_2 += 1f;
 					}
@@ -306,8 +293,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_3 = 0f;
 				for (zwierze_3 = 80; zwierze_3 < 89; zwierze_3++)
 				{
-					bool[] values3 = TablicaHodowli.values;
-					if (values3[RuntimeServices.NormalizeArrayIndex(values3, zwierze_3)])
+					if (TablicaHodowli.values[zwierze_3])
 					{
 						ilosc_zwierzat_3 += 1f;
 					}
@@ -330,8 +316,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_4 = 0f;
 				for (zwierze_4 = 120; zwierze_4 < 129; zwierze_4++)
 				{
-					bool[] values4 = TablicaHodowli.values;
-					if (values4[RuntimeServices.NormalizeArrayIndex(values4, zwierze_4)])
+					if (TablicaHodowli.values[zwierze_4])
 					{
 						ilosc_zwierzat_4 += 1f;
 					}
@@ -354,8 +339,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_5 = 0f;
 				for (zwierze_5 = 160; zwierze_5 < 169; zwierze_5++)
 				{
-					bool[] values5 = TablicaHodowli.values;
-					if (values5[RuntimeServices.NormalizeArrayIndex(values5, zwierze_5)])
+					if (TablicaHodowli.values[zwierze_5])
 					{
 						ilosc_zwierzat_5 += 1f;
 					}
@@ -378,8 +362,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_6 = 0f;
 				for (zwierze_6 = 200; zwierze_6 < 209; zwierze_6++)
 				{
-					bool[] values6 = TablicaHodowli.values;
-					if (values6[RuntimeServices.NormalizeArrayIndex(values6, zwierze_6)])
+					if (TablicaHodowli.values[zwierze_6])
 					{
 						ilosc_zwierzat_6 += 1f;
 					}
@@ -402,8 +385,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_7 = 0f;
 				for (zwierze_7 = 240; zwierze_7 < 249; zwierze_7++)
 				{
-					bool[] values7 = TablicaHodowli.values;
-					if (values7[RuntimeServices.NormalizeArrayIndex(values7, zwierze_7)])
+					if (TablicaHodowli.values[zwierze_7])
 					{
 						ilosc_zwierzat_7 += 1f;
 					}
@@ -426,8 +408,7 @@ public class ZYCIE_poziomy : MonoBehaviour
 				ilosc_zwierzat_8 = 0f;
 				for (zwierze_8 = 280; zwierze_8 < 289; zwierze_8++)
 				{
-					bool[] values8 = TablicaHodowli.values;
-					if (values8[RuntimeServices.NormalizeArrayIndex(values8, zwierze_8)])
+					if (TablicaHodowli.values[zwierze_8])
 					{
 						ilosc_zwierzat_8 += 1f;
 					}
@@ -581,17 +562,15 @@ public class ZYCIE_poziomy : MonoBehaviour
 	/// </summary>
 	public virtual void usun_zwierze(object numer_farmy)
 	{
-		zwierze_do_usuniecia = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", numer_farmy, 40), 9));
+		zwierze_do_usuniecia = Convert.ToInt32(numer_farmy) * 40 + 9;
 		// Stops above farm*40, so the farm's first slot is never cleared here.
-		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", zwierze_do_usuniecia, RuntimeServices.InvokeBinaryOperator("op_Multiply", numer_farmy, 40))))
+		while (zwierze_do_usuniecia > Convert.ToInt32(numer_farmy) * 40)
 		{
 			if (zwierze_do_usuniecia > 0)
 			{
-				bool[] values = TablicaHodowli.values;
-				if (values[RuntimeServices.NormalizeArrayIndex(values, zwierze_do_usuniecia)])
+				if (TablicaHodowli.values[zwierze_do_usuniecia])
 				{
-					bool[] values2 = TablicaHodowli.values;
-					values2[RuntimeServices.NormalizeArrayIndex(values2, zwierze_do_usuniecia)] = false;
+					TablicaHodowli.values[zwierze_do_usuniecia] = false;
 					break;
 				}
 			}

@@ -19,12 +19,9 @@ public class ZYCIE_wskaznik : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float scratch0 = guzik_farmy.localPosition.y + roznica_y_temp;
-		Vector3 scratch1 = transform.localPosition;
-		float scratch2;
-		scratch1.y = scratch2 = scratch0;
-		Vector3 scratch3;
-		transform.localPosition = scratch3 = scratch1;
+		Vector3 pozycja = transform.localPosition;
+		pozycja.y = guzik_farmy.localPosition.y + roznica_y_temp;
+		transform.localPosition = pozycja;
 	}
 
 	public virtual void Main()

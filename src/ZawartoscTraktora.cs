@@ -35,8 +35,7 @@ public class ZawartoscTraktora : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool scratch0 = true;
-		if (wcisniety == scratch0 && !przelacznik)
+		if (wcisniety && !przelacznik)
 		{
 			// One toggle per press; the flag is cleared on mouse up.
 			przelacznik = true;

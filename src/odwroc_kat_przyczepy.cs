@@ -13,12 +13,9 @@ public class odwroc_kat_przyczepy : MonoBehaviour
 	{
 		// This flips a raw quaternion component, not an angle in degrees, so it only acts as a
 		// mirror for small rotations.
-		float scratch0 = target.transform.localRotation.y * -1f;
-		Quaternion scratch1 = transform.localRotation;
-		float scratch2;
-		scratch1.y = scratch2 = scratch0;
-		Quaternion scratch3;
-		transform.localRotation = scratch3 = scratch1;
+		Quaternion obrot = transform.localRotation;
+		obrot.y = target.transform.localRotation.y * -1f;
+		transform.localRotation = obrot;
 	}
 
 	public virtual void Main()
