@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -34,7 +33,7 @@ public class FPS : MonoBehaviour
 		accum += (Time.timeScale / Time.deltaTime);
 		frames = checked(frames + 1);
 		if (!(timeleft > 0f)) {
-			guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("", (accum / frames).ToString("f2")), " QS: "), QualitySettings.currentLevel), "ustawione FPS: "), cc);
+			guiText.text = (accum / frames).ToString("f2") + " QS: " + QualitySettings.currentLevel + "ustawione FPS: " + cc;
 			timeleft = updateInterval;
 			accum = 0f;
 			frames = 0;

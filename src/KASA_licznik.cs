@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows the player's cash in a GUIText. Adding cash can win the game at 10,000 or open the shop

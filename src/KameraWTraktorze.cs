@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Clicking this object switches on the tractor camera and its audio listener.
@@ -22,12 +20,8 @@ public class KameraWTraktorze : MonoBehaviour
 	public virtual  void OnMouseDown()
 	{
 		this.kamera_traktor.camera.enabled = true;
-		bool enable = true;
-		// The audio listener is the AudioListener component of the tagged object. The change is
-		// then written back through PropagateValueTypeChanges.
-		object listener = ((GameObject)kamera_traktor_obiekt).GetComponent(typeof(AudioListener));
-		RuntimeServices.SetProperty(listener, "enabled", enable);
-		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(kamera_traktor_obiekt, "AudioListener", listener)});
+		// The audio listener is the AudioListener component of the tagged object.
+		((AudioListener)((GameObject)kamera_traktor_obiekt).GetComponent(typeof(AudioListener))).enabled = true;
 	}
 
 	public virtual  void Main()

@@ -53,9 +53,8 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
     /// </summary>
     public void Awake()
     {
-        int i = -1;
         UnityEngine.Vector3 p = transform.localPosition;
-        p.y = i;
+        p.y = -1;
         transform.localPosition = p;
 
         // Every lookup here needs a scene object carrying that tag and component. If either is
@@ -202,28 +201,20 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
     /// </summary>
     public void Update()
     {
-        System.Boolean jx = true;
-
-        System.Object a = null;
-
         // GetMouseButtonDown is true only in the frame the button goes down, so the y = -1 jump
         // lasts one frame per press while the menu stays visible.
-        a = UnityEngine.Input.GetMouseButtonDown(0);
-
-        if (START_GRY.renderer.enabled == jx && !System.Convert.ToBoolean(a))
+        if (START_GRY.renderer.enabled && !UnityEngine.Input.GetMouseButtonDown(0))
         {
 
-            float x = 0.5f;
             UnityEngine.Vector3 p = transform.localPosition;
-            p.y = x;
+            p.y = 0.5f;
             transform.localPosition = p;
  
         }
         else
         {
-            int z = -1;
             UnityEngine.Vector3 p = transform.localPosition;
-            p.y = z;
+            p.y = -1;
             transform.localPosition = p;
         }
     }
@@ -271,14 +262,14 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_1_tablica_hodowli|" + i);
                     // Only a stored 1 means true. A 0, a missing key or any other number gives
                     // false.
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -289,13 +280,13 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     // Unlock values and prices are copied as stored. A missing key yields 0, which
                     // the goal loop below treats as "not open".
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_1_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_1_tablica_cen_w_sklepie|" + j);
                 }
@@ -319,12 +310,12 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_2_tablica_hodowli|" + i);
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -335,11 +326,11 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_2_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_2_tablica_cen_w_sklepie|" + j);
                 }
@@ -361,12 +352,12 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_3_tablica_hodowli|" + i);
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -377,11 +368,11 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_3_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_3_tablica_cen_w_sklepie|" + j);
                 }
@@ -403,12 +394,12 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_4_tablica_hodowli|" + i);
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -419,11 +410,11 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_4_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_4_tablica_cen_w_sklepie|" + j);
                 }
@@ -446,12 +437,12 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_5_tablica_hodowli|" + i);
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -462,11 +453,11 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_5_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_5_tablica_cen_w_sklepie|" + j);
                 }
@@ -488,12 +479,12 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
             }
             else
             {
-                System.Object x = null;
+                int x = 0;
                 // pobierz wszystkie dane hodowli
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaHodowli.values); ++i)
+                for (int i = 0; i < TablicaHodowli.values.Length; ++i)
                 {
                     x = UnityEngine.PlayerPrefs.GetInt("profil_6_tablica_hodowli|" + i);
-                    if (System.Convert.ToInt32(x) == 1)
+                    if (x == 1)
                     {
                         TablicaHodowli.values[i] = true;
                     }
@@ -504,11 +495,11 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
                 }
 
                 // pobierz wszystkie dane ze sklepu
-                for (int i = 0; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+                for (int i = 0; i < TablicaOtwieraniaSklepu.values.Length; ++i)
                 {
                     TablicaOtwieraniaSklepu.values[i] = UnityEngine.PlayerPrefs.GetInt("profil_6_tablica_otwierania_sklepu|" + i);
                 }
-                for (int j = 0; j < UnityScript.Lang.Extensions.get_length(TablicaSklepuCeny.values); ++j)
+                for (int j = 0; j < TablicaSklepuCeny.values.Length; ++j)
                 {
                     TablicaSklepuCeny.values[j] = UnityEngine.PlayerPrefs.GetInt("profil_6_tablica_cen_w_sklepie|" + j);
                 }
@@ -606,7 +597,7 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
         // above 0. Starting at 1 keeps i - 1 in range, so index 0 is never checked. With values
         // {5, 0, 300, 0, 800}, it is called with 300 and then 800. Each such 0-to-positive step
         // makes one call, in index order.
-        for (int i = 1; i < UnityScript.Lang.Extensions.get_length(TablicaOtwieraniaSklepu.values); ++i)
+        for (int i = 1; i < TablicaOtwieraniaSklepu.values.Length; ++i)
         {
             if (TablicaOtwieraniaSklepu.values[i - 1] == 0)
             {

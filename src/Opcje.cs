@@ -1,4 +1,4 @@
-using UnityEngine; using System; using System.Collections; using System.Collections.Generic; using Boo.Lang.Runtime; using UnityScript.Lang;
+using UnityEngine;
 /// <summary>
 /// Options screen: picks resolution, fullscreen, quality level and volume. Volume applies at once;
 /// the rest is applied only when the save button is pressed.

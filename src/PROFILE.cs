@@ -1,4 +1,4 @@
-using UnityEngine; using System; using System.Collections; using System.Collections.Generic; using Boo.Lang.Runtime; using UnityScript.Lang;
+using UnityEngine;
 [System.Serializable]
 public class PROFILE : MonoBehaviour
 {

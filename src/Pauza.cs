@@ -1,4 +1,4 @@
-using UnityEngine; using System; using System.Collections; using System.Collections.Generic; using Boo.Lang.Runtime; using UnityScript.Lang;
+using UnityEngine;
 /// <summary>
 /// Esc toggles between pausing and resuming the game. Pausing silences the tractor, stops the clock
 /// and route, and hides the money display and icons.

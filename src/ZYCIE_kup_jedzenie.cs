@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Refills one farm's feed level to 10 when its button is clicked and money allows.

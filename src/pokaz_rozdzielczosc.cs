@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -11,7 +10,7 @@ public class pokaz_rozdzielczosc : MonoBehaviour
 	public virtual void Update()
 	{
 		// The text changes whenever the window is resized.
-		guiText.text = Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Screen.width, " x "), Screen.height));
+		guiText.text = Screen.width + " x " + Screen.height;
 	}
 
 	public virtual void Main()
