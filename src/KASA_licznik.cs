@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -234,7 +233,7 @@ public class KASA_licznik : MonoBehaviour
 		[Serializable]
 		internal sealed class CashAddEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal object profileValue;
+			internal int profileValue;
 
 			internal int stageIndex;
 
@@ -261,17 +260,17 @@ public class KASA_licznik : MonoBehaviour
 				case 2:
 					owner.TablicaInfoKoniecGry.renderer.enabled = false;
 					profileValue = MENU_podaj_nazwe_profilu.numer_profilu;
-					if (RuntimeServices.EqualityOperator(profileValue, 1))
+					if (profileValue == 1)
 						PlayerPrefs.SetInt("wygrany_profil_1", 1);
-					else if (RuntimeServices.EqualityOperator(profileValue, 2))
+					else if (profileValue == 2)
 						PlayerPrefs.SetInt("wygrany_profil_2", 1);
-					else if (RuntimeServices.EqualityOperator(profileValue, 3))
+					else if (profileValue == 3)
 						PlayerPrefs.SetInt("wygrany_profil_3", 1);
-					else if (RuntimeServices.EqualityOperator(profileValue, 4))
+					else if (profileValue == 4)
 						PlayerPrefs.SetInt("wygrany_profil_4", 1);
-					else if (RuntimeServices.EqualityOperator(profileValue, 5))
+					else if (profileValue == 5)
 						PlayerPrefs.SetInt("wygrany_profil_5", 1);
-					else if (RuntimeServices.EqualityOperator(profileValue, 6))
+					else if (profileValue == 6)
 						PlayerPrefs.SetInt("wygrany_profil_6", 1);
 					owner.DUZE_MENU.Koniec();
 					Yield(1, null);
@@ -298,7 +297,7 @@ public class KASA_licznik : MonoBehaviour
 						owner.MALE_MENU.enabled = false;
 						owner.pauza();
 						owner.TablicaInfoKoniecGry.renderer.enabled = true;
-						result = Yield(2, new WaitForSeconds((float)5));
+						result = Yield(2, new WaitForSeconds(5));
 						break;
 					}
 					// An entry fires only when the one before it is already 0. For example, with
@@ -316,7 +315,7 @@ public class KASA_licznik : MonoBehaviour
 							// the goal text is left as it is.
 							if (stageIndex + 1 < TablicaOtwieraniaSklepu.values.Length)
 								owner.nowy_cel.Cel_finansowy(TablicaOtwieraniaSklepu.values[stageIndex + 1]);
-							return Yield(3, new WaitForSeconds((float)owner.czas_wyswietlania_zaliczonego_etapu));
+							return Yield(3, new WaitForSeconds(owner.czas_wyswietlania_zaliczonego_etapu));
 						}
 					}
 					Yield(1, null);

@@ -14,7 +14,7 @@ public class KLIKANIE_OBIEKTOW_iPhone : MonoBehaviour
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit = default(RaycastHit);
-			if (Physics.Raycast(ray, out hit, (float)100))
+			if (Physics.Raycast(ray, out hit, 100))
 				hit.collider.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
 		}
 	}

@@ -45,8 +45,7 @@ public class KameraZmiana : MonoBehaviour
 	/// </summary>
 	public virtual void przesun(object numer)
 	{
-		object obj = numer;
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		if (RuntimeServices.EqualityOperator(numer, 1))
 		{
 			// The Vector3 is a struct copy of the point's position taken at click time, so later
 			// moves of the point are not followed by this move.
@@ -70,7 +69,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_1.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 2))
+		else if (RuntimeServices.EqualityOperator(numer, 2))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -88,7 +87,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_2.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 3))
+		else if (RuntimeServices.EqualityOperator(numer, 3))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -106,7 +105,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_3.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 4))
+		else if (RuntimeServices.EqualityOperator(numer, 4))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -124,7 +123,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_4.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 5))
+		else if (RuntimeServices.EqualityOperator(numer, 5))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -142,7 +141,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_5.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 6))
+		else if (RuntimeServices.EqualityOperator(numer, 6))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -160,7 +159,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_6.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 7))
+		else if (RuntimeServices.EqualityOperator(numer, 7))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -178,7 +177,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_7.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 8))
+		else if (RuntimeServices.EqualityOperator(numer, 8))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -196,7 +195,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_8.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 9))
+		else if (RuntimeServices.EqualityOperator(numer, 9))
 		{
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {
 				{
@@ -214,7 +213,7 @@ public class KameraZmiana : MonoBehaviour
 			obrot.z = punkt_kamery_9.transform.localRotation.z;
 			transform.localRotation = obrot;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 10))
+		else if (RuntimeServices.EqualityOperator(numer, 10))
 		{
 			// This branch moves position only; the current rotation is kept.
 			Ani.Mate.To(transform, tempo_przesuwania_kamery, new Hashtable {

@@ -65,7 +65,7 @@ public class KoniecGry : MonoBehaviour{
 					 MENU.renderer.enabled = true;
 				
 					// Only 1 to 6 are handled; any other number shows the menu but saves nothing.
-					int numer = System.Convert.ToInt32(MENU_podaj_nazwe_profilu.numer_profilu);
+					int numer = MENU_podaj_nazwe_profilu.numer_profilu;
 				
 					if( numer == 1){
 												// Play time is truncated to whole seconds by the int

@@ -37,7 +37,7 @@ public class MENU_Profil_Start : MonoBehaviour{
     					TAK_NIE.renderer.enabled = false;
 					// This static is what Koniec later reads to pick which profile's keys to save.
 					MENU_podaj_nazwe_profilu.numer_profilu = numer_profilu;
-					int numer = System.Convert.ToInt32(MENU_podaj_nazwe_profilu.numer_profilu);
+					int numer = MENU_podaj_nazwe_profilu.numer_profilu;
    
 
 					if( numer == 1){

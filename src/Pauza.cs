@@ -81,7 +81,7 @@ public class Pauza : MonoBehaviour
         // if they were shown before.
         zawartosc_przyczepy = TablicaPrzyczepy.widac_zawartosc_przyczepy;
         MALE_MENU.renderer.enabled = true;
-        Zawartosc_przyczepy.Pokaz_zaw_przyczepy((object)false);
+        Zawartosc_przyczepy.Pokaz_zaw_przyczepy(false);
         for (int i = 0; i < obrazki_schowaj.Length; i = checked(i + 1))
         {
             Vector3 pozycja = obrazki_schowaj[i].localPosition;
@@ -117,7 +117,7 @@ public class Pauza : MonoBehaviour
         MALE_MENU.renderer.enabled = false;
         if (zawartosc_przyczepy)
         {
-            Zawartosc_przyczepy.Pokaz_zaw_przyczepy((object)true);
+            Zawartosc_przyczepy.Pokaz_zaw_przyczepy(true);
         }
         for (int i = 0; i < obrazki_schowaj.Length; i = checked(i + 1))
         {

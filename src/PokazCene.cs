@@ -13,7 +13,7 @@ public class PokazCene : MonoBehaviour
     public virtual void  Start()
     {
         // The price is passed to the buy button once; later changes to cena never reach it.
-        guzik_kupna.pobierz_cene((object)cena);
+        guzik_kupna.pobierz_cene(cena);
     }
 
     public virtual void  Update()

@@ -15,53 +15,52 @@ public class Traktor_Zbieranie_Skrzynek : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void ZbierzSkrzynki(object numer_pierwszej_skrzynki)
 	{
-		object numer = numer_pierwszej_skrzynki;
 		// Each known start also clears that field's flag, 371-378 in the same order. Start 12 also
 		// turns off dzik_wlaczony_1.
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 12))
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 12))
 		{
 			TablicaHodowli.values[371] = false;
 			GeneratorDzikow.dzik_wlaczony_1 = false;
 		}
 		else
 		{
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 52))
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 52))
 			{
 				TablicaHodowli.values[372] = false;
 			}
 			else
 			{
-				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 92))
+				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 92))
 				{
 					TablicaHodowli.values[373] = false;
 				}
 				else
 				{
-					if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 132))
+					if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 132))
 					{
 						TablicaHodowli.values[374] = false;
 					}
 					else
 					{
-						if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 172))
+						if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 172))
 						{
 							TablicaHodowli.values[375] = false;
 						}
 						else
 						{
-							if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 212))
+							if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 212))
 							{
 								TablicaHodowli.values[376] = false;
 							}
 							else
 							{
-								if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 252))
+								if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 252))
 								{
 									TablicaHodowli.values[377] = false;
 								}
 								else
 								{
-									if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer, 292))
+									if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(numer_pierwszej_skrzynki, 292))
 									{
 										TablicaHodowli.values[378] = false;
 									}

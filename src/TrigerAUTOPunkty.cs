@@ -16,7 +16,7 @@ public class TrigerAUTOPunkty : UnityEngine.MonoBehaviour
 	public void Awake()
 	{
 		// Needs an object tagged "Traktor" with AutoJedzie at Awake, or the lookup throws.
-		Auto = ((AutoJedzie)(UnityEngine.GameObject.FindWithTag("Traktor").GetComponent(typeof(AutoJedzie)) as AutoJedzie));
+		Auto = (AutoJedzie)UnityEngine.GameObject.FindWithTag("Traktor").GetComponent(typeof(AutoJedzie));
 	}
 
 	public void OnTriggerEnter(UnityEngine.Collider other)
