@@ -15,10 +15,9 @@ public class Auto : UnityEngine.MonoBehaviour
 		// Calculate angle to camera target
         float yawTarget = UnityEngine.Mathf.SmoothDampAngle(transform.eulerAngles.y, target.eulerAngles.y, ref yVelocity, smooth);
         
-        float yawTarget2 = yawTarget;
         UnityEngine.Vector3 eulerAngles = transform.eulerAngles;
 		
-		eulerAngles.y = yawTarget2;
+		eulerAngles.y = yawTarget;
 		
 		transform.eulerAngles = eulerAngles;
 

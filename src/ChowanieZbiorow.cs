@@ -13,8 +13,7 @@ public class ChowanieZbiorow : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		ChowanieZbiorow self = this;
-		StartCoroutine_Auto(self.Schowaj());
+		StartCoroutine_Auto(Schowaj());
 	}
 	
 }

@@ -67,20 +67,20 @@ public class KliknijObiektGUI : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// num is reset every frame, so the check below also runs while pokaz is false and just
+		// wysokosc is reset every frame, so the check below also runs while pokaz is false and just
 		// keeps it false.
-		float num = 0f;
+		float wysokosc = 0f;
 		if (pokaz)
 		{
 			// Eases the panel's local y toward 0.
-			num = Mathf.SmoothDamp(kup_zwierze_rosliny.localPosition.y, 0f, ref yVelocity, smoothTime);
+			wysokosc = Mathf.SmoothDamp(kup_zwierze_rosliny.localPosition.y, 0f, ref yVelocity, smoothTime);
 			Vector3 localPosition = kup_zwierze_rosliny.localPosition;
-			localPosition.y = num;
+			localPosition.y = wysokosc;
 			kup_zwierze_rosliny.localPosition = localPosition;
 		}
 		// Stops once y is above -0.1. For example, a panel rising from -5 stops on the first frame
 		// that puts it past -0.1, so it may rest just short of 0.
-		if (num > 0.1f * -1)
+		if (wysokosc > 0.1f * -1)
 		{
 			pokaz = false;
 		}

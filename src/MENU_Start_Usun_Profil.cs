@@ -20,9 +20,8 @@ public Transform NAZWA_GRACZA;
 /// </summary>
 public void Awake ()
 {
-int enableFlag = -1;
 Vector3 position = transform.localPosition;
-position.y = enableFlag;
+position.y = -1;
 transform.localPosition = position;
 }
 
@@ -52,9 +51,8 @@ public void Update ()
 if (START_GRY.renderer.enabled == true && !Input.GetMouseButtonDown(0))
 
 {
-float enableFlag = 0.5f;
 	Vector3 position = transform.localPosition;
-	position.y = enableFlag;
+	position.y = 0.5f;
 	transform.localPosition = position;
 
 }
@@ -62,9 +60,8 @@ float enableFlag = 0.5f;
 
 else
 {
-int disableFlag = -1;
 Vector3 position = transform.localPosition;
-position.y = disableFlag;
+position.y = -1;
 transform.localPosition = position;
 
 }

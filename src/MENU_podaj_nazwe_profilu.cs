@@ -98,9 +98,8 @@ public void Update ()
 if (NAZWA_GRACZA.renderer.enabled  == true && !Input.GetMouseButtonDown(0))
 
 {
-float enableFlag = 0.2f;
 	Vector3 position = transform.localPosition;
-	position.y = enableFlag;
+	position.y = 0.2f;
 	transform.localPosition = position;
 
 }
@@ -108,9 +107,8 @@ float enableFlag = 0.2f;
 
 else
 {
-int disableFlag = -1;
 Vector3 position = transform.localPosition;
-position.y = disableFlag;
+position.y = -1;
 transform.localPosition = position;
 
 }

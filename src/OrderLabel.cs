@@ -56,11 +56,10 @@ public class OrderLabel : MonoBehaviour
 				{
 					renderer.material.color = FontColor4;
 				}
-				int z = 0;
 				// Setting the parent's z to 0 shows the label; the fallthrough below pushes it to
 				// z 10 to hide it.
 				Vector3 localPosition = transform.parent.localPosition;
-				localPosition.z = z;
+				localPosition.z = 0;
 				transform.parent.localPosition = localPosition;
 				// The flag at 350 + numer_zamowienia is the same slot a coin pickup uses for this
 				// order, so the number is blanked while its coin is waiting.
@@ -75,10 +74,9 @@ public class OrderLabel : MonoBehaviour
 				return;
 			}
 		}
-		int z2 = 10;
-		Vector3 localPosition2 = transform.parent.localPosition;
-		localPosition2.z = z2;
-		transform.parent.localPosition = localPosition2;
+		Vector3 pozycja = transform.parent.localPosition;
+		pozycja.z = 10;
+		transform.parent.localPosition = pozycja;
 		((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty;
 	}
 

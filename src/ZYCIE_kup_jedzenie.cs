@@ -50,13 +50,11 @@ public class ZYCIE_kup_jedzenie : MonoBehaviour
 		if (kup && !przelacznik)
 		{
 			przelacznik = true;
-			float[] values = ZYCIE_poziomy.values;
 			// Feed is bought only while the money covers cena_jedzenia.
-			if (values[RuntimeServices.NormalizeArrayIndex(values, numer_farmy)] < 10 && !(KASA_licznik.stan_kasy < cena_jedzenia))
+			if (ZYCIE_poziomy.values[RuntimeServices.NormalizeArrayIndex(ZYCIE_poziomy.values, numer_farmy)] < 10 && !(KASA_licznik.stan_kasy < cena_jedzenia))
 			{
 				KASA.odejmin_kase(cena_jedzenia);
-				float[] values2 = ZYCIE_poziomy.values;
-				values2[RuntimeServices.NormalizeArrayIndex(values2, numer_farmy)] = 10;
+				ZYCIE_poziomy.values[RuntimeServices.NormalizeArrayIndex(ZYCIE_poziomy.values, numer_farmy)] = 10;
 				// Level is set to 10 just above, so this offset is always (10 - 10) / 20 = 0, the
 				// full indicator.
 				this.offset_y = (10f - ZYCIE_poziomy.values[RuntimeServices.NormalizeArrayIndex(ZYCIE_poziomy.values, numer_farmy)]) / 20f;

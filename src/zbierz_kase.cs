@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -47,9 +46,8 @@ public class zbierz_kase : MonoBehaviour
 				leci = true;
 				moneta_particle.particleEmitter.emit = true;
 				TablicaHodowli.values[numer_w_tablicy] = false;
-				int y = -50;
 				Vector3 localPosition = transform.localPosition;
-				localPosition.y = y;
+				localPosition.y = -50;
 				transform.localPosition = localPosition;
 				if (!audio.isPlaying)
 				{
@@ -78,9 +76,8 @@ public class zbierz_kase : MonoBehaviour
 		particleEmitter.emit = TablicaHodowli.values[numer_w_tablicy];
 		if (TablicaHodowli.values[numer_w_tablicy])
 		{
-			float y = poz_y_temp;
 			Vector3 localPosition = transform.localPosition;
-			localPosition.y = y;
+			localPosition.y = poz_y_temp;
 			transform.localPosition = localPosition;
 		}
 	}

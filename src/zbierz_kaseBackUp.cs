@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,9 +42,8 @@ public class zbierz_kaseBackUp : MonoBehaviour
 				leci = true;
 				moneta_particle.particleEmitter.emit = true;
 				TablicaHodowli.values[numer_w_tablicy] = false;
-				int y = -50;
 				Vector3 localPosition = transform.localPosition;
-				localPosition.y = y;
+				localPosition.y = -50;
 				transform.localPosition = localPosition;
 				if (!audio.isPlaying)
 				{
@@ -85,9 +83,8 @@ public class zbierz_kaseBackUp : MonoBehaviour
 		jest_w_tablicy = TablicaHodowli.values[numer_w_tablicy];
 		if (TablicaHodowli.values[numer_w_tablicy])
 		{
-			float y = poz_y_temp;
 			Vector3 localPosition = transform.localPosition;
-			localPosition.y = y;
+			localPosition.y = poz_y_temp;
 			transform.localPosition = localPosition;
 		}
 	}
