@@ -36,14 +36,12 @@ public class TablicaPrzyczepy : UnityEngine.MonoBehaviour
 		int i;
 		// Parks the backdrop and icon list at y = -500 so they start hidden; Update moves them
 		// back when the load is shown.
-		int podkladY = -500;
-		UnityEngine.Vector3 podkladPos = podklad.@localPosition;
-		podkladPos.y = podkladY;
-		podklad.@localPosition = podkladPos;
-		int listaY = -500;
-		UnityEngine.Vector3 listaPos = lista_obrazkow.@localPosition;
-		listaPos.y = listaY;
-		lista_obrazkow.@localPosition = listaPos;
+		UnityEngine.Vector3 podkladPos = podklad.localPosition;
+		podkladPos.y = -500;
+		podklad.localPosition = podkladPos;
+		UnityEngine.Vector3 listaPos = lista_obrazkow.localPosition;
+		listaPos.y = -500;
+		lista_obrazkow.localPosition = listaPos;
 		// Values takes the length of values_reczne, so the inspector array needs at least 9
 		// entries or Update goes past its end.
 		values = new int[values_reczne.Length];
@@ -62,73 +60,61 @@ public class TablicaPrzyczepy : UnityEngine.MonoBehaviour
 		// whatever offset the text already had.
 		if (UnityEngine.Screen.width == 800 && UnityEngine.Screen.height == 600)
 		{
-			int newX = -7485;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -7485;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 347;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 347;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 0.635f;
 		}
 		if (UnityEngine.Screen.width == 1024 && UnityEngine.Screen.height == 768)
 		{
-			int newX = -9575;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -9575;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 438;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 438;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 0.83f;
 		}
 		if (UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 800)
 		{
-			int newX = -11880;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -11880;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 455;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 455;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 0.85f;
 		}
 		if (UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 960)
 		{
-			int newX = -11970;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -11970;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 540;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 540;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 1.02f;
 		}
 		if (UnityEngine.Screen.width == 1440 && UnityEngine.Screen.height == 900)
 		{
-			int newX = -13360;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -13360;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 510;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 510;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 0.96f;
 		}
 		if (UnityEngine.Screen.width == 1680 && UnityEngine.Screen.height == 1050)
 		{
-			int newX = -15590;
 			UnityEngine.Vector2 offsetX = info.guiText.pixelOffset;
-			offsetX.x = newX;
+			offsetX.x = -15590;
 			info.guiText.pixelOffset = offsetX;
-			int newY = 590;
 			UnityEngine.Vector2 offsetY = info.guiText.pixelOffset;
-			offsetY.y = newY;
+			offsetY.y = 590;
 			info.guiText.pixelOffset = offsetY;
 			info.guiText.lineSpacing = 1.12f;
 		}
@@ -168,29 +154,25 @@ public class TablicaPrzyczepy : UnityEngine.MonoBehaviour
 		{
 			// One "x n" line per slot, in slot order, to line up with the icon list.
 			info.guiText.text = ("x " + values[0]) + "\n" + ("x " + values[1]) + "\n" + ("x " + values[2]) + "\n" + ("x " + values[3]) + "\n" + ("x " + values[4]) + "\n" + ("x " + values[5]) + "\n" + ("x " + values[6]) + "\n" + ("x " + values[7]) + "\n";
-			float podkladY = 0;
-			UnityEngine.Vector3 podkladPos = podklad.@localPosition;
-			podkladPos.y = podkladY;
-			podklad.@localPosition = podkladPos;
+			UnityEngine.Vector3 podkladPos = podklad.localPosition;
+			podkladPos.y = 0;
+			podklad.localPosition = podkladPos;
 			// Shown positions are floats, hidden ones -500; both are rewritten every frame, so
 			// anything else moving these transforms is overwritten.
-			float listaY = 0.018f;
-			UnityEngine.Vector3 listaPos = lista_obrazkow.@localPosition;
-			listaPos.y = listaY;
-			lista_obrazkow.@localPosition = listaPos;
+			UnityEngine.Vector3 listaPos = lista_obrazkow.localPosition;
+			listaPos.y = 0.018f;
+			lista_obrazkow.localPosition = listaPos;
 			widac_zawartosc_przyczepy = true;
 		}
 		else
 		{
 			info.guiText.text = string.Empty;
-			int podkladY = -500;
-			UnityEngine.Vector3 podkladPos = podklad.@localPosition;
-			podkladPos.y = podkladY;
-			podklad.@localPosition = podkladPos;
-			int listaY = -500;
-			UnityEngine.Vector3 listaPos = lista_obrazkow.@localPosition;
-			listaPos.y = listaY;
-			lista_obrazkow.@localPosition = listaPos;
+			UnityEngine.Vector3 podkladPos = podklad.localPosition;
+			podkladPos.y = -500;
+			podklad.localPosition = podkladPos;
+			UnityEngine.Vector3 listaPos = lista_obrazkow.localPosition;
+			listaPos.y = -500;
+			lista_obrazkow.localPosition = listaPos;
 			widac_zawartosc_przyczepy = false;
 		}
 	}
