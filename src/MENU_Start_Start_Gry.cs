@@ -515,81 +515,69 @@ public class MENU_Start_Start_Gry : UnityEngine.MonoBehaviour
         // and 1024x768 gives (-1567, -7).
         if (UnityEngine.Screen.width == 800 && UnityEngine.Screen.height == 600)
         {
-            int w = -1218;
             // pixelOffset is a struct property, so a copy is changed and written back. Assigning
             // v.x alone would not move the text.
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -1218;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -4;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -4;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
         if (UnityEngine.Screen.width == 1024 && UnityEngine.Screen.height == 768)
         {
-            int w = -1567;
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -1567;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -7;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -7;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
         if (UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 800)
         {
-            int w = -2025;
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -2025;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -16;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -16;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
         if (UnityEngine.Screen.width == 1280 && UnityEngine.Screen.height == 960)
         {
-            int w = -1960;
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -1960;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -26;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -26;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
         if (UnityEngine.Screen.width == 1440 && UnityEngine.Screen.height == 900)
         {
-            int w = -2280;
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -2280;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -26;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -26;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
         if (UnityEngine.Screen.width == 1680 && UnityEngine.Screen.height == 1050)
         {
-            int w = -2655;
             UnityEngine.Vector2 v = tekst_zegar.guiText.pixelOffset;
-            v.x = w;
+            v.x = -2655;
             tekst_zegar.guiText.pixelOffset = v;
 
-            int h = -36;
             UnityEngine.Vector2 u = tekst_zegar.guiText.pixelOffset;
-            u.y = h;
+            u.y = -36;
             tekst_zegar.guiText.pixelOffset = u;
         }
 
