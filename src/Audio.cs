@@ -59,7 +59,7 @@ public class Audio : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Defines how the loudness depends on volume.
 	/// </summary>
-	private float loudnessExponent = UnityEngine.Mathf.Log(UnityEngine.Mathf.Sqrt((float)10),(float)2);
+	private float loudnessExponent = UnityEngine.Mathf.Log(UnityEngine.Mathf.Sqrt(10F),2F);
 	/// <summary>
 	/// Defines how loudness lowers over distance.
 	/// </summary>
@@ -79,16 +79,16 @@ public class Audio : UnityEngine.MonoBehaviour
 	public void Volume (object value)
 	{
 		volume = System.Convert.ToSingle(value);
-		volume = UnityEngine.Mathf.Clamp01((float)volume);
+		volume = UnityEngine.Mathf.Clamp01(volume);
 		
 		// Loudness is volume raised to log2(sqrt 10), about 1.66, e.g. volume 0.5 gives about
 		// 0.32.
-		loudness = UnityEngine.Mathf.Pow((float)volume,loudnessExponent);
+		loudness = UnityEngine.Mathf.Pow(volume,loudnessExponent);
 		
 		// Distance is ignored here, so the clamped loudness is written straight to the source;
 		// otherwise Update sets it.
-		if ((bool)audioSource && ignoreDistance) {
-			audioSource.volume = UnityEngine.Mathf.Clamp((float)loudness,System.Convert.ToSingle(minLoudness),System.Convert.ToSingle(maxLoudness));
+		if (audioSource && ignoreDistance) {
+			audioSource.volume = UnityEngine.Mathf.Clamp(loudness,System.Convert.ToSingle(minLoudness),System.Convert.ToSingle(maxLoudness));
 		}
 	}
 	
@@ -101,8 +101,8 @@ public class Audio : UnityEngine.MonoBehaviour
 	{
 		// minVolume is kept between 0 and maxVolume; it is then converted to loudness using the
 		// same exponent.
-		minVolume = UnityEngine.Mathf.Clamp(System.Convert.ToSingle(value),(float)0,(float)maxVolume);
-		minLoudness = UnityEngine.Mathf.Pow((float)minVolume,loudnessExponent);
+		minVolume = UnityEngine.Mathf.Clamp(System.Convert.ToSingle(value),0,maxVolume);
+		minLoudness = UnityEngine.Mathf.Pow(minVolume,loudnessExponent);
 	}
 	
 	public object MaxVolume ()
@@ -113,8 +113,8 @@ public class Audio : UnityEngine.MonoBehaviour
 	public void MaxVolume (object value)
 	{
 		// maxVolume is kept between minVolume and 1.
-		maxVolume = UnityEngine.Mathf.Clamp(System.Convert.ToSingle(value),(float)minVolume,(float)1);
-		maxLoudness = UnityEngine.Mathf.Pow((float)maxVolume,loudnessExponent);
+		maxVolume = UnityEngine.Mathf.Clamp(System.Convert.ToSingle(value),minVolume,1);
+		maxLoudness = UnityEngine.Mathf.Pow(maxVolume,loudnessExponent);
 	}
 	
 	public object RolloffFactor ()
@@ -128,19 +128,19 @@ public class Audio : UnityEngine.MonoBehaviour
 		rolloffFactor = UnityEngine.Mathf.Max(System.Convert.ToInt32(value),0);
 		// Exponent is log base (1/f + 1) of 0.5, e.g. factor 1 gives -1, so loudness halves when
 		// distance doubles.
-		rolloffExponent = UnityEngine.Mathf.Log(0.5F,(1/(float)rolloffFactor)+1);
+		rolloffExponent = UnityEngine.Mathf.Log(0.5F,(1/rolloffFactor)+1);
 	}
 	
 	public void RolloffThreshold (object value)
 	{
-		rolloffThreshold = UnityEngine.Mathf.Max(System.Convert.ToInt32(value),(int)0);
+		rolloffThreshold = UnityEngine.Mathf.Max(System.Convert.ToInt32(value),0);
 	}
 
 	public void Start ()
 	{
 		// The own AudioSource is taken only when this object has a single AudioSource and a single
 		// Audio script.
-		if ((bool)(GetComponents(typeof(UnityEngine.AudioSource)).Length<2) && (bool)(GetComponents(GetType()).Length<2)) {
+		if (GetComponents(typeof(UnityEngine.AudioSource)).Length<2 && GetComponents(GetType()).Length<2) {
 			audioSource = audio;
 		}
 		
@@ -169,7 +169,7 @@ public class Audio : UnityEngine.MonoBehaviour
 		RolloffFactor(this.rolloffFactor);
 		
 		// call refresh properties so the component stay intact in editor mode
-		if ((bool)(UnityEngine.Application.isEditor & UnityEngine.Application.isPlaying)) {
+		if (UnityEngine.Application.isEditor & UnityEngine.Application.isPlaying) {
 			// In play mode inside the editor, values changed in the inspector are reapplied, one
 			// setter per frame.
 			StartCoroutine("RefreshProperties");
@@ -202,17 +202,17 @@ public class Audio : UnityEngine.MonoBehaviour
 	public void Update ()
 	{
 		// compares the distance and sets the appropriate loudness if game is playing and ignoreDistance is false
-		if (UnityEngine.Application.isPlaying && (bool)audioSource && (bool)audioListener && !ignoreDistance) {
+		if (UnityEngine.Application.isPlaying && audioSource && audioListener && !ignoreDistance) {
 			// get the distance to the audio listener
 			float distance = UnityEngine.Vector3.Distance(thisTransform.position, audioListener.position);
 			
 			// formula to get the normalized distance
-			float sub = distance/(float)rolloffThreshold;
+			float sub = distance/rolloffThreshold;
 			
 			// calculate the new loudness
-			float calcLoudness = UnityEngine.Mathf.Pow((float)sub,System.Convert.ToSingle(rolloffExponent))*(float)loudness;
+			float calcLoudness = UnityEngine.Mathf.Pow(sub,System.Convert.ToSingle(rolloffExponent))*loudness;
 			// sets and clamps the loudness
-			audioSource.volume = UnityEngine.Mathf.Clamp((float)calcLoudness,System.Convert.ToSingle(minLoudness),System.Convert.ToSingle(maxLoudness));
+			audioSource.volume = UnityEngine.Mathf.Clamp(calcLoudness,System.Convert.ToSingle(minLoudness),System.Convert.ToSingle(maxLoudness));
 		}
 	}
 
