@@ -54,36 +54,30 @@ public class AutoJedzie : UnityEngine.MonoBehaviour
 		// Velocity along the facing is set only while the game runs; smoothTime acts as the speed.
 		if (MENU_Start_Start_Gry.gra_wlaczona) {
 		
-			float forwardx = transform.forward.x*smoothTime;
 			UnityEngine.Vector3 velocity = transform.rigidbody.velocity;
-			velocity.x = forwardx;
+			velocity.x = transform.forward.x*smoothTime;
 			transform.rigidbody.velocity = velocity;
 			
-			float forwardy = transform.forward.y*smoothTime;
 			velocity = transform.rigidbody.velocity;
-			velocity.y = forwardy;
+			velocity.y = transform.forward.y*smoothTime;
 			transform.rigidbody.velocity = velocity;
 			
-			float forwardz = transform.forward.z*smoothTime;
 			velocity = transform.rigidbody.velocity;
-			velocity.z = forwardz;
+			velocity.z = transform.forward.z*smoothTime;
 			transform.rigidbody.velocity = velocity;
 		} else {
 			
 			// When the game is not running, all three velocity components are zeroed each frame.
-			int forwardx = 0;
 			UnityEngine.Vector3 velocity = transform.rigidbody.velocity;
-			velocity.x = forwardx;
+			velocity.x = 0;
 			transform.rigidbody.velocity = velocity;
 			
-			int forwardy = 0;
 			velocity = transform.rigidbody.velocity;
-			velocity.y = forwardy;
+			velocity.y = 0;
 			transform.rigidbody.velocity = velocity;
 			
-			int forwardz = 0;
 			velocity = transform.rigidbody.velocity;
-			velocity.z = forwardz;
+			velocity.z = 0;
 			transform.rigidbody.velocity = velocity;
 			
 			

@@ -16,8 +16,7 @@ public class CelGry_i_Etapu : UnityEngine.MonoBehaviour
 	/// The text shows only while the message board's renderer is enabled.
 	/// </summary>
 	public void Update () {
-		bool widoczny = true;
-		if (Tablica_komunikatu.renderer.enabled == widoczny) {
+		if (Tablica_komunikatu.renderer.enabled) {
 			transform_tekstu.renderer.enabled = true;
 		}else {
 			transform_tekstu.renderer.enabled = false;

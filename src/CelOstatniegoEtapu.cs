@@ -15,8 +15,7 @@ public class CelOstatniegoEtapu : UnityEngine.MonoBehaviour
 	/// The text renderer is switched on or off each frame to match the message board renderer.
 	/// </summary>
 	public void Update () {
-		bool widoczny = true;
-		if (Tablica_komunikatu.renderer.enabled == widoczny) {
+		if (Tablica_komunikatu.renderer.enabled) {
 			transform_tekstu.renderer.enabled = true;
 		}else {
 			transform_tekstu.renderer.enabled = false;

@@ -7,10 +7,9 @@ public class KoniecGryMenu : MonoBehaviour{
     
     
     public void OnMouseDown(){
-    bool a = true;
 		
     // Clicks while the menu is hidden do nothing, even though the button stays clickable.
-    if(MENU.renderer.enabled == a){
+    if(MENU.renderer.enabled == true){
 			dzwiek.audio.Play();
 			
 			Application.Quit();

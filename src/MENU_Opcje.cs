@@ -13,9 +13,8 @@ public class MENU_Opcje : MonoBehaviour{
     /// credits panels.
     /// </summary>
     public void OnMouseDown(){
-    		bool a = true;
     		
-    		if(MENU.renderer.enabled == a){
+    		if(MENU.renderer.enabled == true){
 							dzwiek.audio.Play();  	
 					
     							MENU.renderer.enabled = false;

@@ -11,8 +11,7 @@ public class MENU_Opcje_powrot : MonoBehaviour{
 	/// Acts only while options is open and returns to the main menu, hiding the other panels.
 	/// </summary>
 	public void OnMouseDown(){
-			bool a = true;
-		if(OPCJE.renderer.enabled == a){
+		if(OPCJE.renderer.enabled == true){
 	  					MENU.renderer.enabled = true;
     		 				TWORCY.renderer.enabled = false;
     		 				PROFILE.renderer.enabled = false;
