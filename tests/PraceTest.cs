@@ -11,7 +11,7 @@ public class PraceTest : GraTest
     static Transform T(string nazwa) { return O(nazwa).transform; }
 
     [Fact]
-    public void P01_Menu_przelacza_panele_a_wyjscie_konczy_program()
+    public void Menu_przelacza_panele_a_wyjscie_konczy_program()
     {
         Assert.True(Widac("MENU"));
         Assert.Equal(0.5f, Y("Wyjscie"));
@@ -35,7 +35,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P02_Lista_szesciu_profili_z_nazw_sceny()
+    public void Lista_szesciu_profili_z_nazw_sceny()
     {
         Assert.Equal("Player 4", PlayerPrefs.GetString("nazwa_profil_4"));
         PlayerPrefs.SetString("nazwa_profil_2", "Bartek");
@@ -47,7 +47,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P03_Wybor_profilu_nowy_do_nazwy_nazwany_do_startu()
+    public void Wybor_profilu_nowy_do_nazwy_nazwany_do_startu()
     {
         W("click Start", "click Profil_1");
         Assert.True(Widac("NAZWA_GRACZA"));
@@ -62,7 +62,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P04_Nazwanie_profilu_zaczyna_nowa_gre()
+    public void Nazwanie_profilu_zaczyna_nowa_gre()
     {
         NowaGra("Ania");
         Assert.Equal("Ania", PlayerPrefs.GetString("nazwa_profil_1"));
@@ -80,7 +80,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P05_Kasowanie_profilu_nie_wraca_tak_prowadzi_do_nazwy()
+    public void Kasowanie_profilu_nie_wraca_tak_prowadzi_do_nazwy()
     {
         PlayerPrefs.SetString("nazwa_profil_2", "Bartek");
         PlayerPrefs.SetInt("kasa_profil_2", 700);
@@ -99,7 +99,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P06_Kontynuacja_wczytuje_tabele_czas_i_kase()
+    public void Kontynuacja_wczytuje_tabele_czas_i_kase()
     {
         PlayerPrefs.SetString("nazwa_profil_1", "Ania");
         PlayerPrefs.SetInt("czas_profil_1", 125);
@@ -120,7 +120,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P07_Opcje_rozdzielczosc_jakosc_glosnosc_i_zapis()
+    public void Opcje_rozdzielczosc_jakosc_glosnosc_i_zapis()
     {
         W("click Opcje_przycisk", "gui 250 325", "gui 500 295", "gui 716 260");
         Assert.Equal(2, K<Opcje>("Opcje").selectionGridInt);
@@ -148,7 +148,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P08_Zegar_liczy_staje_na_pauzie_i_wznawia()
+    public void Zegar_liczy_staje_na_pauzie_i_wznawia()
     {
         NowaGra();
         W("wait 10");
@@ -165,7 +165,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P09_Kasa_dodaje_odejmuje_i_otwiera_sklep()
+    public void Kasa_dodaje_odejmuje_i_otwiera_sklep()
     {
         NowaGra();
         W("send Kasa dodaj_kase 500");
@@ -185,7 +185,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P10_Kupno_zwierzecia_w_sklepie_farmy()
+    public void Kupno_zwierzecia_w_sklepie_farmy()
     {
         NowaGra();
         W("send Kasa dodaj_kase 120");
@@ -206,7 +206,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P11_Zbior_gotowego_zwierzecia()
+    public void Zbior_gotowego_zwierzecia()
     {
         NowaGra();
         GeneratorDzikow.dzik_wlaczony_1 = true;
@@ -220,7 +220,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P12_Karma_ubywa_z_czasem_a_klik_ja_kupuje()
+    public void Karma_ubywa_z_czasem_a_klik_ja_kupuje()
     {
         NowaGra();
         W("wait 26");
@@ -231,7 +231,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P13_Traktor_jedzie_za_trasa_przez_punkty()
+    public void Traktor_jedzie_za_trasa_przez_punkty()
     {
         Transform traktor = O("Traktor").transform;
         traktor.position = new Vector3(0, -200, 0);
@@ -252,7 +252,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P14_Skrzynki_na_przyczepe_lista_i_oproznianie()
+    public void Skrzynki_na_przyczepe_lista_i_oproznianie()
     {
         NowaGra();
         W("click Dzik_1", "wait 11");
@@ -269,7 +269,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P15_Zamowienie_sprzedaz_i_moneta()
+    public void Zamowienie_sprzedaz_i_moneta()
     {
         NowaGra();
         W("wait 21");
@@ -288,7 +288,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P16_Pauza_komunikat_dzwieki_i_zapis_na_koniec()
+    public void Pauza_komunikat_dzwieki_i_zapis_na_koniec()
     {
         NowaGra();
         W("key escape");
@@ -319,7 +319,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P17_Kamery_widoki_traktor_strzalki_i_dotyk()
+    public void Kamery_widoki_traktor_strzalki_i_dotyk()
     {
         Transform kamera = O("Kamera_glowna").transform;
         Assert.Equal(T("Srodek_farmy"), kamera.parent);
@@ -347,7 +347,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P18_Zwierzeta_chodza_zmieniaja_stany_i_sie_odbijaja()
+    public void Zwierzeta_chodza_zmieniaja_stany_i_sie_odbijaja()
     {
         W("wait 0.5");
         Assert.Equal(1, K<AnimacjeKrow>("Krowa_1_model").animacja);
@@ -365,7 +365,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P19_Czesci_obracaja_sie_patrza_i_barwia()
+    public void Czesci_obracaja_sie_patrza_i_barwia()
     {
         float wiatrak = O("Wiatrak").transform.eulerAngles.y;
         W("wait 1");
@@ -391,7 +391,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P20_Glosnosc_maleje_z_odlegloscia_od_sluchacza()
+    public void Glosnosc_maleje_z_odlegloscia_od_sluchacza()
     {
         AudioSource glosnik = K<AudioSource>("Glosnik_farmy");
         Assert.Equal(1 / Vector3.Distance(new Vector3(0, 4, -5), new Vector3(0, 0, 10)), glosnik.volume, 3);
@@ -406,7 +406,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P21_Nakladki_deweloperskie()
+    public void Nakladki_deweloperskie()
     {
         string plik = System.IO.Path.GetTempFileName();
         System.IO.File.WriteAllLines(plik, new[] { "3", "12" });
@@ -425,7 +425,7 @@ public class PraceTest : GraTest
     }
 
     [Fact]
-    public void P22_Poziom_zero_wczytuje_farme_po_czasie()
+    public void Poziom_zero_wczytuje_farme_po_czasie()
     {
         Assert.Equal(1, Application.loadedLevel);
         Assert.Null(O("Ladowanie"));
