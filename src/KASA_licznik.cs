@@ -219,10 +219,10 @@ public class KASA_licznik : MonoBehaviour
 
 		internal KASA_licznik owner;
 
-		public CashAddGenerator(int kasa, KASA_licznik self_)
+		public CashAddGenerator(int kasa, KASA_licznik owner)
 		{
 			amount = kasa;
-			owner = self_;
+			this.owner = owner;
 		}
 
 		public override  IEnumerator<WaitForSeconds> GetEnumerator()
@@ -241,10 +241,10 @@ public class KASA_licznik : MonoBehaviour
 
 			internal KASA_licznik owner;
 
-			public CashAddEnumerator(int kasa, KASA_licznik self_)
+			public CashAddEnumerator(int kasa, KASA_licznik owner)
 			{
 				amount = kasa;
-				owner = self_;
+				this.owner = owner;
 			}
 
 			public override  bool MoveNext()
