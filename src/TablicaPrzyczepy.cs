@@ -157,7 +157,7 @@ public class TablicaPrzyczepy : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 podkladPos = podklad.localPosition;
 			podkladPos.y = 0;
 			podklad.localPosition = podkladPos;
-			// Shown positions are floats, hidden ones -500; both are rewritten every frame, so
+			// Shown positions are 0 and 0.018, hidden ones -500; both are rewritten every frame, so
 			// anything else moving these transforms is overwritten.
 			UnityEngine.Vector3 listaPos = lista_obrazkow.localPosition;
 			listaPos.y = 0.018f;

@@ -80,12 +80,11 @@ public class WyswietlKomunikat : MonoBehaviour
 		zawartosc_przyczepy = TablicaPrzyczepy.widac_zawartosc_przyczepy;
 		Zawartosc_przyczepy.Pokaz_zaw_przyczepy(false);
 		int i = 0;
-		Vector3 pozycja;
 		while (i < obrazki_schowaj.Length)
 		{
 			// Every image in obrazki_schowaj is moved to local y = -50; powrot moves it back to y
 			// = 0, so their resting y must be 0.
-			pozycja = obrazki_schowaj[i].localPosition;
+			Vector3 pozycja = obrazki_schowaj[i].localPosition;
 			pozycja.y = -50;
 			obrazki_schowaj[i].localPosition = pozycja;
 			i = i + 1;
@@ -94,7 +93,7 @@ public class WyswietlKomunikat : MonoBehaviour
 		while (j < obrazki_schowaj_jedzenie.Length)
 		{
 			// The food images are moved to local x = -50; powrot moves them back to x = 0.
-			pozycja = obrazki_schowaj_jedzenie[j].localPosition;
+			Vector3 pozycja = obrazki_schowaj_jedzenie[j].localPosition;
 			pozycja.x = -50;
 			obrazki_schowaj_jedzenie[j].localPosition = pozycja;
 			j = j + 1;
@@ -118,10 +117,9 @@ public class WyswietlKomunikat : MonoBehaviour
 			Zawartosc_przyczepy.Pokaz_zaw_przyczepy(true);
 		}
 		int i = 0;
-		Vector3 pozycja;
 		while (i < obrazki_schowaj.Length)
 		{
-			pozycja = obrazki_schowaj[i].localPosition;
+			Vector3 pozycja = obrazki_schowaj[i].localPosition;
 			pozycja.y = 0;
 			obrazki_schowaj[i].localPosition = pozycja;
 			i = i + 1;
@@ -129,7 +127,7 @@ public class WyswietlKomunikat : MonoBehaviour
 		int j = 0;
 		while (j < obrazki_schowaj_jedzenie.Length)
 		{
-			pozycja = obrazki_schowaj_jedzenie[j].localPosition;
+			Vector3 pozycja = obrazki_schowaj_jedzenie[j].localPosition;
 			pozycja.x = 0;
 			obrazki_schowaj_jedzenie[j].localPosition = pozycja;
 			j = j + 1;
